@@ -1,0 +1,314 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
+{
+    public static bool playerDragged;
+
+    //DIAMOND____5s
+    public void diamond5pressed()
+    {
+        int en = diamondcost;
+        greyCardButton();
+
+        playerObject = gameObject.name.ToString();
+
+        if (playerObject == "Player5")
+        {
+            if (TrainingManager.player5DisplayIndx == 0)
+            {
+                greycard.SetActive(true);
+            }
+            //---zone7a
+            else if (TrainingManager.player5DisplayIndx == 1111)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1211)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1311)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 2111)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 3111)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 4111)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 5111)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                }
+            }
+
+            //------------------zone8a
+
+            else if (TrainingManager.player5DisplayIndx == 1121)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1221)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1321)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 2121)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 3121)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 4121)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 5121)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+            //-----------------zone9a
+
+            else if (TrainingManager.player5DisplayIndx == 1131)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1231)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1331)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 2131)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 3131)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 4131)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 5131)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+
+            //---------------------zone10a
+
+            else if (TrainingManager.player5DisplayIndx == 1141)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1241)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 1341)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 2141)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 3141)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+             else if (TrainingManager.player5DisplayIndx == 4141)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+                else if (TrainingManager.player5DisplayIndx == 5141)
+            {
+                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                {
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+
+                }
+            }
+        }
+            PlayerPrefs.SetInt("currentGoldCardPrefs", ZoneManager.currentGoldCardQuantity);
+            PlayerPrefs.SetInt("currentDiamondCardPrefs", ZoneManager.currentDiamondCardQuantity);
+            PlayerPrefs.Save();
+        #if UNITY_ANDROID || UNITY_IPHONE || UNITY_IOS || UNITY_WEBPLAYER || UNITY_WIIU || UNITY_BB10 || UNITY_TIZEN || UNITY_XBOX360 || UNITY_WP8 || UNITY_METRO || UNITY_WSA || WINDOWS_BLACKBERRY || UNITY_BLACKBERRY || UNITY_WIIU || UNITY_TIZEN || UNITY_PSP2 || UNITY_PS4 || UNITY_PSM || UNITY_XBOXONE 
+        BackupProfileData.backup();
+        #endif
+    }
+    //DIAMOND____5s
+
+    public void greyCardButton()
+    {
+        TrainingManagerScript.saveTimePrefs();
+        GreyCostText.text = string.Empty;
+        greycard.SetActive(true);
+        greyOn = true;
+        StartCoroutine("greyOnReset", 0.001f);
+        TimeRemainText.text = "0 minutes";
+        diamondcost = 0;
+    }
+
+    IEnumerator greyOnReset()
+    {
+        yield return new WaitForSeconds(5);
+        TrainingManagerScript.loadTimePrefs();
+        Debug.Log("back to false");
+        greyOn = false;
+        
+        GreyCostText.text = "0";
+        StopCoroutine("greyOnReset");
+        Debug.Log("this should be false   " + greyOn);
+    }
+}
