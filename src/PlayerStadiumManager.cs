@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
 
-public class PlayerStadiumManager : MonoBehaviour 
+public partial class PlayerStadiumManager : MonoBehaviour 
 {
     // external scripts
     public ZoneManager              ZoneManagerScript;

@@ -210,14 +210,14 @@ public class TrainingScreenDisplay : MonoBehaviour {
 
     private int nextTrainingLevel()
     {
-        int pointType = trainingRoom.getScoreType();
+        string pointType = trainingRoom.getScoreType();
         int newlvl = (player.getModlvl(pointType)) + 1;
         return newlvl;
     }
 
     private double currentPointsPer()
     {
-        int currentlvl = player.getModlvl((int)trainingRoom.getScoreType());
+        int currentlvl = player.getModlvl(trainingRoom.getScoreType());
         Debug.Log(currentlvl);
         // Indexes the points row by the player's current level in this room's score type.
         return trainingRoom.getTrainingMatrix()[0, 1, currentlvl];
@@ -228,7 +228,7 @@ public class TrainingScreenDisplay : MonoBehaviour {
     //it will break if this is not true 
     private double nextPointsPer()
     {
-        int currentlvl = player.getModlvl((int)trainingRoom.getScoreType());
+        int currentlvl = player.getModlvl(trainingRoom.getScoreType());
         currentlvl += 1;
         Debug.Log(currentlvl);
         return trainingRoom.getTrainingMatrix()[0, 1, currentlvl];

@@ -1,0 +1,32 @@
+using System;
+using Sfs2X;
+using Sfs2X.Core;
+using Sfs2X.Entities.Data;
+using Sfs2X.Requests;
+
+/// <summary>
+/// Sends one extension command on the shared SmartFox connection and raises response with the
+/// params of each reply to that command.
+/// </summary>
+public class SFSRequest : ISFSRequest {
+    private string cmd;
+    private SmartFox sfs;
+
+    public event EventHandler<SFSResponseEventArgs> response;
+
+    public SFSRequest(string cmd) {
+        this.cmd = cmd;
+        sfs = ConnectionManagerUtility.getSmartFoxConnection();
+        sfs.AddEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+    }
+
+    public void send(ISFSObject parameters) {
+        sfs.Send(new ExtensionRequest(cmd, parameters));
+    }
+
+    private void OnExtensionResponse(BaseEvent evt) {
+        if((string)evt.Params["cmd"] == cmd && response != null) {
+            response(this, new SFSResponseEventArgs((ISFSObject)evt.Params["params"]));
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Clears the world between tests: the engine's objects, timers and PlayerPrefs, the game's static
+/// fields (back to the values they had before any test ran), the server stand-in and the store.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    private static List<(FieldInfo field, object value)> initial;
+
+    protected GameTest()
+    {
+        Debug.enabled = false;
+        EngineHost.Reset();
+        UnityEngine.Purchasing.StoreStandIn.AnswerPaid = false;
+        RestoreStatics();
+        ServerReset();
+    }
+
+    public void Dispose() { EngineHost.Reset(); }
+
+    protected static void ServerReset() { GameServer.GameServerStandIn.Instance.Reset(); }
+
+    private static void RestoreStatics()
+    {
+        if (initial == null)
+        {
+            initial = typeof(DataLoader).Assembly.GetTypes()
+                .Where(t => !t.ContainsGenericParameters)
+                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                .Where(f => !f.IsLiteral && !f.IsInitOnly)
+                .Select(f => (f, Copy(f.GetValue(null))))
+                .ToList();
+        }
+        foreach ((FieldInfo field, object value) in initial) field.SetValue(null, Copy(value));
+    }
+
+    private static object Copy(object value)
+    {
+        if (value is Array a) return a.Clone();
+        if (value is ICollection && value.GetType().IsGenericType) return Activator.CreateInstance(value.GetType(), value);
+        return value;
+    }
+
+    // ---- building a scene's objects the way the editor would ----
+
+    protected static GameObject Make(string name, GameObject parent = null, bool active = true)
+    {
+        var go = new GameObject(name);
+        if (!active) go.SetActive(false);
+        if (parent != null) go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    protected static T Add<T>(string name, GameObject parent = null) where T : Component
+    {
+        return Make(name, parent).AddComponent<T>();
+    }
+
+    protected static void Frames(int count = 1, float frame = 1f / 30) { for (int i = 0; i < count; i++) EngineHost.Step(frame); }
+}
