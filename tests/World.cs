@@ -18,7 +18,7 @@ public abstract class GameTest : IDisposable
 
     protected GameTest()
     {
-        Debug.enabled = false;
+        EngineHost.LogToConsole = false;
         EngineHost.Reset();
         UnityEngine.Purchasing.StoreStandIn.AnswerPaid = false;
         RestoreStatics();

@@ -24,9 +24,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        /// <summary>Off by default in tests; the start turns it on.</summary>
-        public static bool enabled = true;
-        public static void Log(object message) { if (enabled) Console.WriteLine(message); }
+        public static void Log(object message) { if (EngineHost.LogToConsole) Console.WriteLine(message); }
         public static void Log(object message, Object context) { Log(message); }
     }
 
