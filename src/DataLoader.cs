@@ -68,7 +68,7 @@ public class DataLoader : MonoBehaviour {
 			}
 
 			PlayerPrefs.SetInt("numPlayers", numPlayers);
-			PlayerPrefs.SetString("fantasyTeams", fantasyTeamIds);
+			PlayerPrefs.SetString("fantasyTeams", fantasyTeamIds.TrimEnd(','));
 		}else {
 			Debug.Log("no teams found");
 			PlayerPrefs.SetInt("numTeamsPrefs", 0);

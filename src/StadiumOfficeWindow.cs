@@ -48,8 +48,6 @@ public class StadiumOfficeWindow : MonoBehaviour
     {
         sfs = ConnectionManagerUtility.getSmartFoxConnection();
 
-        // currentTeam is raised after the first request, so the count text shows 2 even when team
-        // 0 is shown.
         currentTeam = 0;
 
         //_________GET FANTASY ROSTER SETUP
@@ -79,7 +77,6 @@ public class StadiumOfficeWindow : MonoBehaviour
             scoreUpdateCoroutine = updateScoreInvoke();
 
             getFantasyTeam(playerId); //server request to get players for this team
-            currentTeam++;
         }
         else //no team found
         {
