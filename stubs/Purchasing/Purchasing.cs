@@ -1,7 +1,8 @@
 // Unity IAP billing stand-in (not Unity IAP, no store behind it): only the members IAPManager calls.
 // Initialize hands the listener a controller holding the configured products. Every purchase is
 // answered unpaid (OnPurchaseFailed) unless a test's own call has set StoreStandIn.AnswerPaid, in
-// which case ProcessPurchase runs.
+// which case ProcessPurchase runs. Apple's RestoreTransactions restores nothing (no purchase is kept)
+// and only counts the request in StoreStandIn.RestoreRequests.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,8 @@ namespace UnityEngine.Purchasing
     public static class StoreStandIn
     {
         public static bool AnswerPaid;
+        // How many times the Apple extension was asked to restore transactions (host-side record).
+        public static int RestoreRequests;
     }
 
     public enum ProductType { Consumable, NonConsumable, Subscription }
@@ -102,7 +105,7 @@ namespace UnityEngine.Purchasing
             public T GetExtension<T>() where T : IStoreExtension { return (T)(object)this; }
 
             // Nothing was ever bought from this stand-in, so there is nothing to restore.
-            public void RestoreTransactions(Action<bool> callback) { callback(true); }
+            public void RestoreTransactions(Action<bool> callback) { StoreStandIn.RestoreRequests++; callback(true); }
         }
     }
 }
