@@ -1249,7 +1249,7 @@ public void zone10aBuildButton()
 public class ZoomManager : MonoBehaviour {
 
 
-	public MasterCamera MasterCameraScript;
+	public PanCamera MasterCameraScript;
 
 	public GameObject ZoomButton7a;
 	public GameObject ZoomButton8a;
