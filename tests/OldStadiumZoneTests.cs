@@ -190,6 +190,14 @@ public class OldStadiumZoneTests : GameTest
         return c;
     }
 
+    /// <summary>Two fingers moving apart fast, one frame's worth.</summary>
+    private static void Spread()
+    {
+        EngineHost.SetTouches(
+            new Touch { position = new Vector2(500, 300), deltaPosition = new Vector2(-20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved },
+            new Touch { position = new Vector2(800, 300), deltaPosition = new Vector2(20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved });
+    }
+
     private static void MouseDrag(float dx, int frames)
     {
         EngineHost.SetMouse(new Vector2(640, 360), true);
@@ -206,9 +214,7 @@ public class OldStadiumZoneTests : GameTest
         Cam c = BuildCamera();
 
         // Spreading two fingers fast narrows the field of view by one.
-        var t0 = new Touch { position = new Vector2(500, 300), deltaPosition = new Vector2(-20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved };
-        var t1 = new Touch { position = new Vector2(800, 300), deltaPosition = new Vector2(20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved };
-        EngineHost.SetTouches(t0, t1);
+        Spread();
         Frames(1);
         Assert.Equal(20f, PanCamera.newFov);
         Assert.True(CameraFOV.currentlyPinching);
@@ -257,9 +263,7 @@ public class OldStadiumZoneTests : GameTest
         Frames(1);
         Assert.Equal(-8.8f, c.camera.transform.position.x, 3);
         // Zoomed in: a pinch no longer changes the target view, nor does a drag pan.
-        var t0 = new Touch { position = new Vector2(500, 300), deltaPosition = new Vector2(-20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved };
-        var t1 = new Touch { position = new Vector2(800, 300), deltaPosition = new Vector2(20, 0), deltaTime = 0.03f, phase = TouchPhase.Moved };
-        EngineHost.SetTouches(t0, t1);
+        Spread();
         Frames(1);
         Assert.Equal(2f, PanCamera.newFov);
         EngineHost.SetTouches();
