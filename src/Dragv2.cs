@@ -265,27 +265,27 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     // Same digit read as for 7a: the last character minus '0'.
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
                     int i = c - 48;
-                    // The result goes to zone8aTime1 because this is the Player1 block. The other
-                    // players write their own time fields.
+                    // The result goes to the zone's time, zone8aTime; PlayerStadiumManager copies it
+                    // into the occupant's own field.
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime1 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime1 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime1 = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime1 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime1 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -301,23 +301,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime1 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime1 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime1 = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime1 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime1 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -333,23 +333,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime1 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime1 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime1 = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime1 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime1 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -429,23 +429,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime2 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime2 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime2 = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime2 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime2 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -461,23 +461,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime2 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime2 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime2 = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime2 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime2 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -493,23 +493,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime2 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime2 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime2 = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime2 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime2 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -525,23 +525,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime2 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime2 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime2 = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime2 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime2 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -620,23 +620,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime3 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime3 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime3 = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime3 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime3 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -652,23 +652,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime3 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime3 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime3 = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime3 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime3 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -684,23 +684,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime3 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime3 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime3 = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime3 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime3 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -716,23 +716,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime3 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime3 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime3 = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime3 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime3 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -812,23 +812,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime4 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime4 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime4 = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime4 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime4 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -844,23 +844,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime4 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime4 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime4 = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime4 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime4 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -876,23 +876,23 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     int i = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime4 = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime4 = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime4 = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime4 = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime4 = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();

@@ -226,6 +226,21 @@ public class TimerMaster : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
 
+        while (true)
+        {
+            // Sets each zone's cap and start cost, runs a zone's timer while its stopped flag is 0
+            // (a gold-card start) and stops it once the flag is back to 1.
+            zoneMilestone();
+            if (timerStoped7a == 0 && !zone7aTimerActive) StartCoroutine("zone7aTimer");
+            else if (timerStoped7a == 1 && zone7aTimerActive) { StopCoroutine("zone7aTimer"); zone7aTimerActive = false; }
+            if (timerStoped8a == 0 && !zone8aTimerActive) StartCoroutine("zone8aTimer");
+            else if (timerStoped8a == 1 && zone8aTimerActive) { StopCoroutine("zone8aTimer"); zone8aTimerActive = false; }
+            if (timerStoped9a == 0 && !zone9aTimerActive) StartCoroutine("zone9aTimer");
+            else if (timerStoped9a == 1 && zone9aTimerActive) { StopCoroutine("zone9aTimer"); zone9aTimerActive = false; }
+            if (timerStoped10a == 0 && !zone10aTimerActive) StartCoroutine("zone10aTimer");
+            else if (timerStoped10a == 1 && zone10aTimerActive) { StopCoroutine("zone10aTimer"); zone10aTimerActive = false; }
+            yield return new WaitForSeconds(0.5f);
+        }
     }
 
     /// <summary>

@@ -400,9 +400,7 @@ public class TrainingManager : MonoBehaviour {
 			}
 		}
 		if (getTimeReturn == -1){
-			// This fallback reads index 4 of the time row, while the other time lookups read index
-			// 5.
-			getTimeReturn = (int)extraPointMatrix[(roomLevel -1), 0, 4];
+			getTimeReturn = (int)extraPointMatrix[(roomLevel -1), 0, 5];
 		}
 		return getTimeReturn;
 	}
@@ -438,8 +436,7 @@ public class TrainingManager : MonoBehaviour {
 			}
 		}
 		if (getTimeReturn == -1){
-			// This fallback also reads index 4 rather than 5.
-			getTimeReturn = (int)fieldGoalMatrix[(roomLevel -1), 0, 4];
+			getTimeReturn = (int)fieldGoalMatrix[(roomLevel -1), 0, 5];
 		}
 		return getTimeReturn;
 	}

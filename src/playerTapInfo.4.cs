@@ -156,6 +156,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                     CardCostText.text = goldCardCost.ToString();
                     if (timeTrained > 480f || greyOn == true)
                     {
+                        greycard.SetActive(true);
+                        goldcard1.SetActive(false);
                         diamondcard1.SetActive(false);
                     }
                 }

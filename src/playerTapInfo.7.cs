@@ -457,9 +457,9 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
                     // Adds the remaining time to the zone timer, minus 0.05. For example, a
-                    // zone7aTime1 of 10 with timeLeft 30 becomes 39.95. The 0.05 keeps the result
+                    // zone7aTime of 10 with timeLeft 30 becomes 39.95. The 0.05 keeps the result
                     // just short of the full sum.
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -471,7 +471,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -482,7 +482,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -494,7 +494,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -505,7 +505,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -516,7 +516,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -527,7 +527,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
                     ZoneManager.currentDiamondCardQuantity -= temp;
 
-                    TrainingManager.zone7aTime1 = TrainingManager.zone7aTime1 + timeLeft - .05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
                 }
             }
@@ -542,8 +542,8 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					// Same skip rule as zone 7a, but applied to zone8aTime1.
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					// Same skip rule as zone 7a, but applied to zone8aTime.
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -555,7 +555,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -566,7 +566,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -578,7 +578,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -589,7 +589,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -600,7 +600,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -611,7 +611,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone8aTime1 = TrainingManager.zone8aTime1 + timeLeft - .05f;
+					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
 				}
 			}
@@ -623,8 +623,8 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					// Same skip rule, but applied to zone9aTime1.
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					// Same skip rule, but applied to zone9aTime.
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -636,7 +636,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -647,7 +647,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -659,7 +659,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -670,7 +670,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -681,7 +681,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -692,7 +692,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone9aTime1 = TrainingManager.zone9aTime1 + timeLeft - .05f;
+					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
 				}
 			}
@@ -705,8 +705,8 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					// Same skip rule, but applied to zone10aTime1.
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					// Same skip rule, but applied to zone10aTime.
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -718,7 +718,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -729,7 +729,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -741,7 +741,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -752,7 +752,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -763,7 +763,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}
@@ -774,7 +774,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 					ZoneManager.currentDiamondCardQuantity -= temp;
 
-					TrainingManager.zone10aTime1 = TrainingManager.zone10aTime1 + timeLeft - .05f;
+					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
 				}
 			}

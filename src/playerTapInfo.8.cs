@@ -30,177 +30,177 @@ else if (TrainingManager.player2DisplayIndx == 1111) {
 // Equal is allowed, so the balance may drop to exactly zero. When the balance is short, nothing is
 // deducted and no time is added, and no message is shown. The deduction and the time grant sit
 // together inside this check, so time is never added without payment. Codes ending in 11 all feed
-// zone7aTime2.
+// zone7aTime.
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Adds the remaining time less 0.05. With zone7aTime2 at 30 and timeLeft at 10, it becomes 39.95.
+// Adds the remaining time less 0.05. With zone7aTime at 30 and timeLeft at 10, it becomes 39.95.
 // Each tap that passes the check charges and adds again, and nothing here limits repeat purchases.
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					} 
 else if (TrainingManager.player2DisplayIndx == 1211) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1311) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-						TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+						TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 2111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 3111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 4111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 5111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime2 = TrainingManager.zone7aTime2 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 21 feed zone8aTime2, with the same check and charge as the zone7a branches.
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+// Codes ending in 21 feed zone8aTime, with the same check and charge as the zone7a branches.
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1221) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1321) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 2121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 3121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 4121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 5121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime2 = TrainingManager.zone8aTime2 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 31 feed zone9aTime2, with the same check and charge.
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+// Codes ending in 31 feed zone9aTime, with the same check and charge.
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1231) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1331) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 2131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 3131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 4131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 5131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime2 = TrainingManager.zone9aTime2 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 41 feed zone10aTime2, with the same check and charge.
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+// Codes ending in 41 feed zone10aTime, with the same check and charge.
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1241) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 1341) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 2141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 3141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 4141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player2DisplayIndx == 5141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime2 = TrainingManager.zone10aTime2 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 }
@@ -239,177 +239,177 @@ greycard.SetActive (true);
 						} 
 else if (TrainingManager.player3DisplayIndx == 1111) {
 // Allows the balance to reach zero. A short balance leaves both the card count and the time
-// unchanged, with no message. Codes ending in 11 feed zone7aTime3.
+// unchanged, with no message. Codes ending in 11 feed zone7aTime.
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// With zone7aTime3 at 30 and timeLeft at 10, the result is 39.95. Repeated taps charge and add
+// With zone7aTime at 30 and timeLeft at 10, the result is 39.95. Repeated taps charge and add
 // again.
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					} 
 else if (TrainingManager.player3DisplayIndx == 1211) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1311) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-						TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+						TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 2111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 3111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 4111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 5111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime3 = TrainingManager.zone7aTime3 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 21 feed zone8aTime3.
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+// Codes ending in 21 feed zone8aTime.
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1221) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1321) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 2121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 3121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 4121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 5121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime3 = TrainingManager.zone8aTime3 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 31 feed zone9aTime3.
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+// Codes ending in 31 feed zone9aTime.
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1231) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1331) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 2131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 3131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 4131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 5131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime3 = TrainingManager.zone9aTime3 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 41 feed zone10aTime3.
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+// Codes ending in 41 feed zone10aTime.
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1241) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 1341) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 2141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 3141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 4141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player3DisplayIndx == 5141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime3 = TrainingManager.zone10aTime3 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 }
@@ -446,177 +446,177 @@ greycard.SetActive (true);
 						} 
 else if (TrainingManager.player4DisplayIndx == 1111) {
 // Allows the balance to reach zero. A short balance leaves both the card count and the time
-// unchanged, with no message. Codes ending in 11 feed zone7aTime4.
+// unchanged, with no message. Codes ending in 11 feed zone7aTime.
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// With zone7aTime4 at 30 and timeLeft at 10, the result is 39.95. Repeated taps charge and add
+// With zone7aTime at 30 and timeLeft at 10, the result is 39.95. Repeated taps charge and add
 // again.
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					} 
 else if (TrainingManager.player4DisplayIndx == 1211) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1311) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-						TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+						TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 2111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 3111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 4111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 5111) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone7aTime4 = TrainingManager.zone7aTime4 + timeLeft - 0.05f;
+TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 21 feed zone8aTime4.
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+// Codes ending in 21 feed zone8aTime.
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1221) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1321) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 2121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 3121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 4121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 5121) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone8aTime4 = TrainingManager.zone8aTime4 + timeLeft - 0.05f;
+TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 31 feed zone9aTime4.
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+// Codes ending in 31 feed zone9aTime.
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1231) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1331) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 2131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 3131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 4131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 5131) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone9aTime4 = TrainingManager.zone9aTime4 + timeLeft - 0.05f;
+TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-// Codes ending in 41 feed zone10aTime4.
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+// Codes ending in 41 feed zone10aTime.
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1241) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 1341) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 2141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 3141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 4141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 else if (TrainingManager.player4DisplayIndx == 5141) {
 if (cost <= ZoneManager.currentDiamondCardQuantity) {
 ZoneManager.currentDiamondCardQuantity = ZoneManager.currentDiamondCardQuantity - cost;
-TrainingManager.zone10aTime4 = TrainingManager.zone10aTime4 + timeLeft - 0.05f;
+TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 																											}
 					}
 }

@@ -27,7 +27,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -36,7 +36,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -45,7 +45,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -54,7 +54,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -63,7 +63,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -72,7 +72,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5111)
@@ -80,7 +80,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone7aTime5 = TrainingManager.zone7aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
                 }
             }
 
@@ -91,7 +91,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -100,7 +100,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -109,7 +109,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -118,7 +118,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -127,7 +127,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -136,7 +136,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -145,7 +145,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone8aTime5 = TrainingManager.zone8aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -156,7 +156,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -165,7 +165,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -174,7 +174,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -183,7 +183,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -192,7 +192,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -201,7 +201,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5131)
@@ -209,7 +209,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone9aTime5 = TrainingManager.zone9aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -221,7 +221,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -230,7 +230,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -239,7 +239,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -248,7 +248,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -257,7 +257,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -266,7 +266,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
@@ -275,7 +275,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 if (en <= (ZoneManager.currentDiamondCardQuantity))
                 {
                     (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
-                    TrainingManager.zone10aTime5 = TrainingManager.zone10aTime5 + timeLeft - 0.05f;
+                    TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }

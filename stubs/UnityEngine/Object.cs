@@ -44,6 +44,7 @@ namespace UnityEngine
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
+        public override string ToString() { return name + " (" + GetType().FullName + ")"; }
     }
 
     public class Behaviour : Component
