@@ -23,6 +23,7 @@ public class LockerZone : MonoBehaviour, IPlayerContainer {
         // Each call to Awake adds another CoroutineFunctionsWrapper component and creates a new
         // Timer.
         timer = new Timer(gameObject.AddComponent<CoroutineFunctionsWrapper>(), 0, 60f);
+        timer.startTimer(int.MaxValue);
         // Reads the same "LevelPrefs" key that LockerSuper uses for an object with this name.
         level = PlayerPrefs.GetInt(objectName + "LevelPrefs", 1);
 

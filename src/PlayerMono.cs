@@ -93,9 +93,6 @@ public class PlayerMono : MonoBehaviour {
   {
     energy.unsubscribe();
     this.Overlay.SetInteger("OverlayPlayerIndx",2);
-    // Calls itself every second for as long as the object stays active, repeatedly clearing any
-    // timer subscription and forcing the overlay index.
-    Invoke("inConcession", 1);
    }
   public void inLocker(Timer timer){
     Debug.Log("---------------------------------------------------------------------------IN LOCKER");
