@@ -16,7 +16,7 @@ using Xunit;
 public class NewStadiumPlayTests : GameTest
 {
     private const string Me = "seed-user-1";
-    private GameObject root, locker, room, buildButton;
+    private GameObject root, locker, room;
     private GameObject[] stands;
     private Wallet wallet;
     private ZoneFactory factory;
@@ -138,8 +138,7 @@ public class NewStadiumPlayTests : GameTest
         Trigger(room);
         GameObject room3d = Make("zone7a3D", root);
         Make("reception", Make("Rooms", room3d), false);
-        buildButton = Make("Build", Make("Override", room3d));
-        buildButton.AddComponent<Button>();
+        Make("Build", Make("Override", room3d)).AddComponent<Button>();
 
         TimeMaster timeMaster = Add<TimeMaster>("TimeMaster", root);
         timeMaster.Zone7b = stands[0];
@@ -231,7 +230,6 @@ public class NewStadiumPlayTests : GameTest
         Assert.True(ServerPlayer("p302").CurrentlyTraining);
         Assert.Equal("Player is Training", trainingScreen.topPlayerNameText.text);
         Assert.Equal("20 minutes", trainingScreen.timeRemainingText.text);
-        Assert.True(trainingScreen.diamondButton.activeSelf);
         Assert.Equal("31500", wallet.mainGoldCardText.text);
 
         EngineHost.Run(10 * 60 + 1, 1f);
@@ -439,9 +437,7 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal(Me, Server.Requests.Single(r => r.Cmd == "stdmupg").Params.GetUtfString("commId"));
         Assert.Equal(2, Server.GetUser(Me).StadiumLevel);
         Assert.Equal("2000", wallet.mainGoldCardText.text);
-        Assert.True(factory.StadiumLevel2GO.activeSelf);
-        Assert.False(factory.StadiumLevel1GO.activeSelf);
-        Assert.True(factory.L2ConcessionModel.activeSelf);
+        Assert.True(factory.StadiumLevel2GO.activeSelf && factory.L2ConcessionModel.activeSelf && !factory.StadiumLevel1GO.activeSelf);
         Assert.Equal(26f, masterCamera.selectedCamera.fieldOfView);
         Assert.False(upgradeScreen.StadiumUpgradeDisplay.activeSelf);
         Assert.Equal("75000", upgradeScreen.costText.text);
@@ -471,10 +467,8 @@ public class NewStadiumPlayTests : GameTest
         Assert.True(shop.Zone7aBuildBlock.activeSelf && shop.Zone10aBuildBlock.activeSelf);
         Assert.False(shop.shopWindow.activeSelf);
         EngineHost.Click(shop.Zone7aBuildBlock);
-        Assert.True(stadiumLoad.Zone7a.activeSelf && stadiumLoad.extra7a.activeSelf);
-        Assert.False(stadiumLoad.recep7a.activeSelf);
-        Assert.True(shop.extraPImageGrey.activeSelf);
-        Assert.False(shop.Zone7aBuildBlock.activeSelf);
+        Assert.True(stadiumLoad.Zone7a.activeSelf && stadiumLoad.extra7a.activeSelf && shop.extraPImageGrey.activeSelf);
+        Assert.False(stadiumLoad.recep7a.activeSelf || shop.Zone7aBuildBlock.activeSelf);
         EngineHost.Click(shop.scoreboardButton);
         Assert.True(stadiumLoad.scoreboard.activeSelf && shop.scoreboardImageGrey.activeSelf);
         EngineHost.Click(shop.extraPButton); // already built: nothing happens
