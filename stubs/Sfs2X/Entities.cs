@@ -37,8 +37,6 @@ namespace Sfs2X.Entities
 
     public class Room
     {
-        private readonly Dictionary<string, RoomVariable> variables = new Dictionary<string, RoomVariable>();
-
         public Room(int id, string name)
         {
             Id = id;
@@ -49,11 +47,10 @@ namespace Sfs2X.Entities
 
         public string Name { get; private set; }
 
-        // Null when the room has no variable of that name (the stand-in's rooms have none).
+        // The stand-in's rooms have no variables.
         public RoomVariable GetVariable(string name)
         {
-            RoomVariable variable;
-            return variables.TryGetValue(name, out variable) ? variable : null;
+            return null;
         }
     }
 }
@@ -78,21 +75,8 @@ namespace Sfs2X.Entities.Variables
         }
     }
 
+    // Rooms here never carry variables, so a RoomVariable is never made; the type is what the game names.
     public class RoomVariable
     {
-        public RoomVariable(string name, object value)
-        {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; private set; }
-
-        public object Value { get; private set; }
-
-        public string GetStringValue()
-        {
-            return (string)Value;
-        }
     }
 }

@@ -21,7 +21,6 @@ namespace Sfs2X
     public class SmartFox : IGameClient
     {
         private readonly Dictionary<string, List<EventListenerDelegate>> listeners = new Dictionary<string, List<EventListenerDelegate>>();
-        private readonly Dictionary<LogLevel, List<EventListenerDelegate>> logListeners = new Dictionary<LogLevel, List<EventListenerDelegate>>();
         private readonly Queue<BaseEvent> events = new Queue<BaseEvent>();
         private ServerSession session;
         private User mySelf;
@@ -47,15 +46,9 @@ namespace Sfs2X
             listeners.Clear();
         }
 
+        // The replacement writes no log, so log listeners are never called.
         public void AddLogListener(LogLevel level, EventListenerDelegate listener)
         {
-            List<EventListenerDelegate> list;
-            if (!logListeners.TryGetValue(level, out list))
-            {
-                list = new List<EventListenerDelegate>();
-                logListeners.Add(level, list);
-            }
-            list.Add(listener);
         }
 
         public void Connect(ConfigData config)
