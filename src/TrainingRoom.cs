@@ -155,13 +155,14 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
         // A room that was training resumes from its saved minutes plus the saved elapsed time.
         Timer timer = new Timer(coroutineFunctions, currentlyTraining ? resumeTraining(prefsXWrapper) : 0, interval: 60);
 
-        build(typeKey, locationName, trbb, prefsXWrapper.GetInt(locationName + "RoomLevelPrefs"), timer: timer, playerContainer: new SinglePlayerContainer(locationName, this.transform), coroutineFunctions: coroutineFunctions);
+        build(typeKey, locationName, trbb, prefsXWrapper.GetInt(locationName + "level"), timer: timer, playerContainer: new SinglePlayerContainer(locationName, this.transform), coroutineFunctions: coroutineFunctions);
     }
 
     public void build(string trainingRoomType, string location, ITRBackendBehaviour backendBehaviour, int level = 0, int startTime = 0, Timer timer = null, SinglePlayerContainer playerContainer = null, ICoroutineFunctions coroutineFunctions = null)
     {
         // After pullFromPrefs the name is already set, so location is only used when none exists.
         locationName = locationName ?? location;
+        this.level = level;
         SetColliderBool(false);
         this.playerContainer = playerContainer == null ? new SinglePlayerContainer(location, this.transform) : playerContainer;
         coroutineFunctions = coroutineFunctions == null ? gameObject.AddComponent<CoroutineFunctionsWrapper>() : coroutineFunctions;
@@ -323,9 +324,9 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
     {
         if (playerContainer.getPlayerData().Equals(player.playerObj))
         {
+            backendBehaviour.stopTraining(player.playerObj, resetIfNotFinished: true, bought: false);
             playerContainer.removePlayer(player);
             nextMilestone = null;
-            backendBehaviour.stopTraining(player.playerObj, resetIfNotFinished: true, bought: false);
         }
     }
 
