@@ -226,7 +226,7 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
         Debug.Log("next milestone = " + nextMilestone.ToString());
         timer.resetTimer();
         PlayerMono player_hex = playerContainer.getPlayerHex();
-        player_hex.energy.unsubscribe();
+        if (player_hex != null) player_hex.energy.unsubscribe(); // the server's reply can come after the player has left the slot
         player.setModlvl(endModlvl, getScoreType()); 
     }
 

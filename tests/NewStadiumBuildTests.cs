@@ -414,10 +414,13 @@ public class NewStadiumBuildTests : GameTest
 
     // ---- TrainingRoom faults ----
 
-    [Fact]
-    public void TrainingPlayerTakenOutOfARoomStopsTheRoom()
+    [Theory]
+    [InlineData(0)] // FakeBackendBehaviour stops at once
+    [InlineData(1)] // TRBackendBehaviour stops when the server's hltmod reply comes, after the slot is empty
+    public void TrainingPlayerTakenOutOfARoomStopsTheRoom(int usingBackend)
     {
-        PlayerPrefs.SetInt("usingBackend", 0); // the game's own offline backend (FakeBackendBehaviour)
+        if (usingBackend == 1) LogIn("seed-user-1");
+        PlayerPrefs.SetInt("usingBackend", usingBackend);
         PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
         PlayerPrefs.SetInt("zone7acurrentlyTraining", 1);
         PlayerPrefs.SetInt("zone7atime", 5);
@@ -427,6 +430,7 @@ public class NewStadiumBuildTests : GameTest
         Assert.True(room.currentlyTraining);
 
         DragPlayer(s.P(1), s.panel["Zone1z"]);
+        ConnectionManagerUtility.getSmartFoxConnection().ProcessEvents();
         Assert.Same(s.panel["Zone1z"], Parent(s.P(1)));
         Assert.False(room.currentlyTraining);
         EngineHost.ApplicationPause(true);
