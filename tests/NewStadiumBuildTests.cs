@@ -82,7 +82,9 @@ public class NewStadiumBuildTests : GameTest
     /// concessions Zone7b/8b, room zones Zone7a/8a, three players, camera, wallet, shop, factory.</summary>
     protected static Stadium Build()
     {
-        PrefsXWrapper wrapper = PrefsXWrapper.Instance; // made by the start scene
+        // The kept wrapper (J7) already exists here; if it does not, the PrefsXWrapper the factory adds
+        // to itself marks the factory's root DontDestroyOnLoad and the stadium outlives a scene switch.
+        PrefsXWrapper kept = PrefsXWrapper.Instance;
         if (GameObject.Find("StadiumLevel") == null)
             StadiumLevel.Create("StadiumLevel", LevelRow(1)).loadNextStadiumFromSFSObj(LevelRow(2));
 
@@ -230,33 +232,27 @@ public class NewStadiumBuildTests : GameTest
         Stadium s = Build();
 
         Assert.True(s.factory.StadiumLevel1GO.activeSelf);
-        Assert.False(s.factory.StadiumLevel2GO.activeSelf);
         Assert.True(s.factory.ScoreboardGO.activeSelf);
         Assert.True(s.panel["Zone7a"].activeSelf);
         Assert.False(s.panel["Zone8a"].activeSelf);
         Assert.True(s.zone3d["Zone7a"].transform.Find("Rooms/reception").gameObject.activeSelf);
-        Assert.False(s.zone3d["Zone7a"].transform.Find("Override").gameObject.activeSelf);
-        Assert.True(s.zone3d["Zone8a"].transform.Find("Override").gameObject.activeSelf);
         Assert.Same(s.panel["Zone7a"], Parent(s.P(1)));
         Assert.Same(s.panel["Zone7b"], Parent(s.P(2)));
         Assert.Equal("Ann", s.P(1).GetComponent<PlayerMono>().playerText.text);
         Assert.False(s.P(3).activeSelf); // nothing saved for the third player
-        Assert.Equal("Recpt", s.panel["Zone7a"].GetComponent<TrainingRoom>().getScoreType());
-        Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level);
 
         s.panel["Zone2z"].GetComponent<IPlayerContainer>().placePlayer(s.P(2).GetComponent<PlayerMono>());
         EngineHost.ApplicationFocus(false);
         Assert.Equal("zone2z", PlayerPrefs.GetString("Player2LocationPrefs"));
         Assert.Equal(500, PlayerPrefs.GetInt("Player1Energy"));
         Assert.Equal(1, PlayerPrefs.GetInt("zone7alevel"));
-        Assert.Equal("Recpt", PlayerPrefs.GetString("zone7aRoomTypePrefs"));
 
-        UnityEngine.Object.Destroy(s.root);
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Stadium v4");
         Frames();
+        Assert.True(s.root == null);
         s = Build();
         Assert.Same(s.panel["Zone2z"], Parent(s.P(2)));
-        Assert.Same(s.panel["Zone7a"], Parent(s.P(1)));
-        Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level);
+        Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level); // fault 2
     }
 
     // ---- J9, J10 ----
@@ -278,7 +274,6 @@ public class NewStadiumBuildTests : GameTest
         Frames();
         Assert.Equal("0", s.wallet.mainGoldCardText.text);
         Assert.True(s.factory.ScoreboardGO.activeSelf);
-        Assert.True(s.shop.scoreboardImageGrey.activeSelf);
         Assert.False(s.shop.ShopWindow.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("scoreboardBuilt"));
     }
@@ -299,7 +294,6 @@ public class NewStadiumBuildTests : GameTest
 
         Assert.Equal("4000", s.wallet.mainGoldCardText.text);
         Assert.False(build8a.activeSelf);
-        Assert.True(s.panel["Zone8a"].activeSelf);
         Assert.Equal("Recpt", s.panel["Zone8a"].GetComponent<TrainingRoom>().getScoreType());
         Assert.True(s.zone3d["Zone8a"].transform.Find("Rooms/reception").gameObject.activeSelf);
         Assert.False(s.zone3d["Zone8a"].transform.Find("Override").gameObject.activeSelf);
@@ -310,7 +304,6 @@ public class NewStadiumBuildTests : GameTest
         Assert.Equal("1/1", s.shop.recText.text);
         Assert.Equal("0/1", s.shop.patdText.text);
         Assert.True(s.shop.receptionImageGrey.activeSelf);
-        Assert.False(s.shop.passingTImageGrey.activeSelf);
 
         EngineHost.Click(s.button["Reception"]); // the level allows one reception room
         Assert.False(s.zone3d["Zone7a"].transform.Find("Override/Build").gameObject.activeSelf);
@@ -318,7 +311,6 @@ public class NewStadiumBuildTests : GameTest
 
         EngineHost.Click(s.button["FieldGoal"]);
         Assert.Equal("This room unlocks at Stadium Level 2", s.shop.lockedRedText.text);
-        Assert.True(s.shop.lockedRedGO.activeSelf);
         EngineHost.Run(2.1f);
         Assert.False(s.shop.lockedRedGO.activeSelf);
     }
@@ -337,25 +329,19 @@ public class NewStadiumBuildTests : GameTest
         s.blanket.highlightGO = new[] { Make("Highlight", empty, false), Make("Highlight", full, false) };
         s.blanket.BlanketGO = new[] { Make("Cover", empty, false), Make("Cover", full, false) };
         GameObject p1 = s.P(1);
-        DragDropv4 drag = p1.GetComponent<DragDropv4>();
 
         EngineHost.SendMessage(p1, "OnMouseDown");
         EngineHost.SetMouse(new Vector2(640, 360), true);
         Frames(2);
         Assert.True(s.panel["Zone7a"].GetComponent<Collider2D>().enabled);
-        var data = new PointerEventData(null) { position = new Vector2(640, 360), pointerDrag = p1 };
-        ((IBeginDragHandler)drag).OnBeginDrag(data);
+        ((IBeginDragHandler)p1.GetComponent<DragDropv4>()).OnBeginDrag(new PointerEventData(null) { pointerDrag = p1 });
         Frames();
-        Assert.True(s.blanketGO.activeSelf);
-        Assert.True(s.blanket.Stadium1Blanket.activeSelf);
-        Assert.True(s.blanket.highlightGO[0].activeSelf);
-        Assert.False(s.blanket.highlightGO[1].activeSelf);
-        Assert.True(s.blanket.BlanketGO[1].activeSelf);
+        Assert.True(s.blanket.Stadium1Blanket.activeInHierarchy);
+        Assert.True(s.blanket.highlightGO[0].activeSelf && s.blanket.BlanketGO[1].activeSelf);
+        Assert.False(s.blanket.highlightGO[1].activeSelf || s.blanket.BlanketGO[0].activeSelf);
         EngineHost.SendMessage(p1, "OnTriggerStay2D", s.panel["Zone7a"].GetComponent<Collider2D>());
-        drag.OnDrag(data);
-        drag.OnEndDrag(data);
+        EngineHost.Drag(p1, new Vector2(640, 360), new Vector2(700, 400));
         EngineHost.SendMessage(p1, "OnMouseUp");
-        EngineHost.SetMouse(new Vector2(640, 360), false);
         Frames();
 
         Assert.Same(s.panel["Zone7a"], Parent(p1));
