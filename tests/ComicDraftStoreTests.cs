@@ -210,9 +210,9 @@ public class ComicDraftStoreTests : GameTest
         Assert.False(room.ui.SwipeInfoScreen.activeSelf);
         room.ui.SwipeInfo(1);
         Assert.True(room.ui.SwipeInfoScreen.activeSelf);
-        Assert.Null(room.ui.SwipeAnim.playing);
+        Assert.Null(EngineHost.AnimatorPlaying(room.ui.SwipeAnim));
         room.ui.SwipeInfo(1);
-        Assert.Equal("SlideDownInfo", room.ui.SwipeAnim.playing);
+        Assert.Equal("SlideDownInfo", EngineHost.AnimatorPlaying(room.ui.SwipeAnim));
 
         // The next draft room on this device: the flag is kept, the hint is not shown again.
         SceneManager.LoadScene("DraftRoom");
@@ -221,7 +221,7 @@ public class ComicDraftStoreTests : GameTest
         Frames();
         room.ui.SwipeInfo(1);
         Assert.False(room.ui.SwipeInfoScreen.activeSelf);
-        Assert.Equal("SlideDownInfo", room.ui.SwipeAnim.playing);
+        Assert.Equal("SlideDownInfo", EngineHost.AnimatorPlaying(room.ui.SwipeAnim));
     }
 
     // ---- J42 Draft once a week ----

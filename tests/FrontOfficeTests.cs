@@ -126,7 +126,7 @@ public class FrontOfficeTests : GameTest
         Assert.Equal("Week 3", week.text);
         Assert.Equal("A. Marsh", SlotText(players, 0, "playerName"));
         Assert.Equal("p101", SlotText(players, 0, "playerId"));
-        Assert.Equal("Images/1101", ((Object)players.transform.GetChild(0).Find("ImageHex").GetComponent<MeshRenderer>().material.properties["_MainTex"]).name);
+        Assert.Equal("Images/1101", ((Object)EngineHost.MaterialProperty(players.transform.GetChild(0).Find("ImageHex").GetComponent<MeshRenderer>().material, "_MainTex")).name);
 
         EngineHost.Run(1.2f);
         Assert.Equal("24.6 pts", SlotText(players, 0, "PointsText"));

@@ -323,7 +323,7 @@ public class NewStadiumPlayTests : GameTest
         EngineHost.Run(60 * 60, 1f);
         Assert.False(lockerScreen.RedErrorCard.activeSelf);
         Assert.Equal(360, player.energy.Amount);
-        Assert.Equal(1, player.Overlay.integers["OverlayPlayerIndx"]);
+        Assert.Equal(1, EngineHost.AnimatorInteger(player.Overlay, "OverlayPlayerIndx"));
         Assert.Equal("6 HOURS", lockerScreen.recoveryTimeLeft.text);
         Assert.Equal("28", lockerScreen.diamondAmountText.text);
 
@@ -379,7 +379,7 @@ public class NewStadiumPlayTests : GameTest
 
         EngineHost.Run(10 * 60, 1f);
         Assert.Equal(310, player.energy.Amount);
-        Assert.Equal(1, player.Overlay.integers["OverlayPlayerIndx"]);
+        Assert.Equal(1, EngineHost.AnimatorInteger(player.Overlay, "OverlayPlayerIndx"));
     }
 
     [Fact]

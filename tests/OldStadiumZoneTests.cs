@@ -397,7 +397,7 @@ public class OldStadiumZoneTests : GameTest
         Assert.True(tray.ActionTrayText.activeSelf);
         Assert.Equal("Locker Room", tray.roomNameText.text);
         tray.RoomTrigger("Field Goal");
-        Assert.Contains("slideDown", tray.ActionTrayText.GetComponent<Animator>().triggers);
+        Assert.Contains("slideDown", EngineHost.AnimatorTriggers(tray.ActionTrayText.GetComponent<Animator>()));
         Frames(16);
         Assert.Equal("Field Goal", tray.roomNameText.text);
 

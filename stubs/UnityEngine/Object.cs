@@ -19,7 +19,7 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.kept = true;
+            if (go != null && go.transform.parent == null) go.kept = true;
         }
 
         private static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
@@ -175,7 +175,7 @@ namespace UnityEngine
 
     public enum Space { World, Self }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         private Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
@@ -188,19 +188,17 @@ namespace UnityEngine
         }
 
         public Transform parent { get { return parentTransform; } set { SetParent(value); } }
-        public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
-        public void SetParent(Transform newParent) { SetParent(newParent, true); }
-        public void SetParent(Transform newParent, bool worldPositionStays)
+        public void SetParent(Transform newParent)
         {
             Vector3 world = position;
             bool was = gameObject.activeInHierarchy;
             if (parentTransform != null) parentTransform.children.Remove(this);
             parentTransform = newParent;
             if (newParent != null) newParent.children.Add(this);
-            if (worldPositionStays) position = world;
+            position = world;
             if (!was && gameObject.activeInHierarchy) EngineHost.Activated(gameObject);
             if (was && !gameObject.activeInHierarchy) EngineHost.Deactivated(gameObject);
         }
@@ -216,10 +214,6 @@ namespace UnityEngine
             return t;
         }
 
-        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
         public void Translate(Vector3 translation, Space relativeTo) { position = position + translation; }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }
 }

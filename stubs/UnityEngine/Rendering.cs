@@ -12,7 +12,7 @@ namespace UnityEngine
     public class Material : Object
     {
         public Shader shader { get; set; }
-        public readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+        internal readonly Dictionary<string, object> properties = new Dictionary<string, object>();
         public void SetTexture(string property, Texture value) { properties[property] = value; }
         public void SetFloat(string property, float value) { properties[property] = value; }
     }
@@ -33,9 +33,9 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         public float speed { get; set; } = 1f;
-        public readonly Dictionary<string, int> integers = new Dictionary<string, int>();
-        public readonly List<string> triggers = new List<string>();
-        public string playing;
+        internal readonly Dictionary<string, int> integers = new Dictionary<string, int>();
+        internal readonly List<string> triggers = new List<string>();
+        internal string playing;
         public void Play(string stateName) { playing = stateName; }
         public void SetInteger(string name, int value) { integers[name] = value; }
         public void SetTrigger(string name) { triggers.Add(name); }

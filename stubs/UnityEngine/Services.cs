@@ -36,7 +36,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        private static bool held, wasHeld, heldBefore;
+        private static bool held, heldBefore;
         private static Touch[] current = new Touch[0];
         public static Vector3 mousePosition { get; private set; }
         public static int touchCount { get { return current.Length; } }
@@ -49,7 +49,7 @@ namespace UnityEngine
         internal static void SetMouse(Vector2 position, bool isHeld) { mousePosition = position; held = isHeld; }
         internal static void SetTouches(Touch[] touches) { current = touches ?? new Touch[0]; }
         internal static void EndFrame() { heldBefore = held; }
-        internal static void Reset() { held = heldBefore = wasHeld = false; current = new Touch[0]; mousePosition = Vector3.zero; }
+        internal static void Reset() { held = heldBefore = false; current = new Touch[0]; mousePosition = new Vector3(0, 0, 0); }
     }
 
     public static class Screen

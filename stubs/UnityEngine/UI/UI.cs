@@ -18,7 +18,7 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.UI
 {
-    public class Graphic : Behaviour { public Color color { get; set; } = Color.white; }
+    public class Graphic : Behaviour { public Color color { get; set; } = new Color(1, 1, 1); }
     public class Text : Graphic { public string text { get; set; } = ""; }
 
     public class Image : Graphic
@@ -47,7 +47,6 @@ namespace UnityEngine.EventSystems
         public PointerEventData(EventSystem eventSystem) { }
         public Vector2 position { get; set; }
         public GameObject pointerDrag { get; set; }
-        public GameObject pointerPress { get; set; }
     }
 
     public interface IEventSystemHandler { }
