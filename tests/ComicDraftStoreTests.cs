@@ -29,16 +29,6 @@ public class ComicDraftStoreTests : GameTest
         return button.gameObject;
     }
 
-    /// <summary>Connects and logs in the game's shared SmartFox object with the server stand-in.</summary>
-    protected static SmartFox LogIn()
-    {
-        SmartFox sfs = ConnectionManagerUtility.getSmartFoxConnection();
-        sfs.Connect(new ConfigData { Host = "127.0.0.1" });
-        sfs.Send(new LoginRequest(string.Empty, string.Empty, "PelvivelExtension"));
-        sfs.ProcessEvents();
-        return sfs;
-    }
-
     /// <summary>A stadium Wallet (level 1, 40000 gold cap) as the stadium scene has it.</summary>
     private static Wallet MakeWallet(int gold, int diamonds)
     {
@@ -345,9 +335,8 @@ public class ComicDraftStoreTests : GameTest
     [Fact]
     public void TenthQuickResetTapClearsPrefsDisconnectsAndReconnects()
     {
-        SmartFox sfs = LogIn();
-        EnterScene("Stadium v4");
-        PlayerPrefs.SetString("commId_prefs", "user-1");
+        LogIn("seed-user-1");
+        SmartFox sfs = ConnectionManagerUtility.getSmartFoxConnection();
         EasterEgg egg = Add<EasterEgg>("EasterEgg");
         GameObject logo = ButtonFor("Logo", egg.ResetPrefsTap);
         Frames();

@@ -21,26 +21,6 @@ public class FrontOfficeTests : GameTest
         server.Clock = () => now;
     }
 
-    // Runs the game's own login (ConnectionLoadingScript) until it leaves for the next scene. With a
-    // commId the comics count as seen, so a known user lands in the stadium.
-    private static void Login(string commId)
-    {
-        PlayerPrefs.SetString("serverIpPrefs", "127.0.0.1");
-        if (commId != null)
-        {
-            PlayerPrefs.SetString("commId_prefs", commId);
-            foreach (string comic in new[] { "comicFirstTime", "comic2FirstTime", "comic3FirstTime" })
-                PlayerPrefs.SetString(comic, "false");
-        }
-        GameObject scene = Make("ConnectScene", active: false);
-        ConnectionLoadingScript loading = scene.AddComponent<ConnectionLoadingScript>();
-        loading.StepList = Add<Text>("StepList", scene);
-        loading.Step2List = Add<Text>("Step2List", scene);
-        loading.LoadingBar = Add<Image>("LoadingBar", scene);
-        scene.SetActive(true);
-        Assert.True(EngineHost.RunUntil(() => loading == null, 100));
-    }
-
     // Player slots as the office and HUD windows lay them out.
     private static GameObject Slots(string name, GameObject parent, int count = 5)
     {
@@ -119,7 +99,7 @@ public class FrontOfficeTests : GameTest
     public void FrontOfficeShowsEachTeamsRosterAndScoresAsTheArrowsTurn()
     {
         GiveSeedUser1ASecondTeam();
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         BuildOffice();
         Frames(3);
         Assert.Equal("(TEAM 1/2)", top.text);
@@ -151,7 +131,7 @@ public class FrontOfficeTests : GameTest
     public void ArrowsWrapOverTheSavedTeamsOnly()
     {
         GiveSeedUser1ASecondTeam();
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         Assert.Equal("team-1001,team-1002", PlayerPrefs.GetString("fantasyTeams"));
         BuildOffice();
         Frames(2);
@@ -179,7 +159,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void HudFillsTheDraftedRosterAndOpensTheOfficeOnce()
     {
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         PlayerPrefs.SetString("lastDraftedTeamId", "team-1001");
         PlayerPrefs.SetInt("showCompletedDraft", 1);
         GameObject hud = Make("HUD");
@@ -217,7 +197,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void TeamListFromTheServerIsSaved()
     {
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         GiveSeedUser1ASecondTeam();
         Add<MyFantasyTeamGetter>("MyFantasyTeamGetter");
         Frames(2);
@@ -229,7 +209,7 @@ public class FrontOfficeTests : GameTest
     public void TrophyPopupShowsTheChangeAndCollectUpdatesTheHud()
     {
         PlayerPrefs.SetInt("trophyCount", 120);
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         GameObject root = Make("TrophyRoot", active: false);
         TrophyScreenDisplay display = root.AddComponent<TrophyScreenDisplay>();
         display.TrophyScreen = Make("TrophyScreen", root, false);
@@ -275,7 +255,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void DailyRewardAddsItsGold()
     {
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         Assert.Equal(1, PlayerPrefs.GetInt("dRewardAvailable"));
         Button claim = DailyRewardButton();
         Frames(1);
@@ -292,7 +272,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void SecondDailyClaimTheSameDayAddsNothing()
     {
-        Login("seed-user-1");
+        LogIn("seed-user-1");
         Button claim = DailyRewardButton();
         Frames(1);
         EngineHost.Click(claim.gameObject);
@@ -313,9 +293,9 @@ public class FrontOfficeTests : GameTest
 
     // J39
     [Fact]
-    public void SampleTeamIsTheUsersAtTheNextLogin()
+    public void SampleTeamIsTheUsersAtTheNextLogIn()
     {
-        Login(null);
+        LogIn(null);
         string commId = PlayerPrefs.GetString("commId_prefs");
         Assert.Equal("user-1", commId);
         Assert.False(PlayerPrefs.HasKey("fantasyTeams"));
@@ -325,7 +305,7 @@ public class FrontOfficeTests : GameTest
         EngineHost.Click(generate.gameObject);
 
         ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
-        Login(commId);
+        LogIn(commId);
         Assert.Equal("user-1", PlayerPrefs.GetString("commId_prefs"));
         Assert.Equal("team-2001", PlayerPrefs.GetString("fantasyTeams"));
         Assert.Equal("Alden Marsh", PlayerPrefs.GetString("player0NamePrefs"));

@@ -206,19 +206,6 @@ public class NewStadiumBuildTests : GameTest
         EngineHost.SendMessage(player, "OnMouseUp");
     }
 
-    /// <summary>Connects and logs in as a server user, as the start scene leaves it.</summary>
-    protected static void LogIn(string commId)
-    {
-        SmartFox sfs = ConnectionManagerUtility.getSmartFoxConnection();
-        sfs.Connect(new ConfigData { Host = "127.0.0.1", Port = 9933, Zone = "PelvivelExtension" });
-        sfs.Send(new LoginRequest(string.Empty, string.Empty, "PelvivelExtension"));
-        var data = new SFSObject();
-        data.PutUtfString("usrId", commId);
-        sfs.Send(new ExtensionRequest("requestUserCommId", data));
-        sfs.ProcessEvents();
-        PlayerPrefs.SetString("commId_prefs", commId);
-    }
-
     // ---- J8 ----
 
     [Fact]

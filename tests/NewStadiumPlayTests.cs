@@ -34,18 +34,6 @@ public class NewStadiumPlayTests : GameTest
 
     // ---- the start and the scene ----
 
-    // ConnectScene logs the seed user in (profile prefs player0..4, StadiumLevel) and loads Stadium v4.
-    private void LogIn()
-    {
-        PlayerPrefs.SetString("serverIpPrefs", "127.0.0.1");
-        PlayerPrefs.SetString("commId_prefs", Me);
-        foreach (string comic in new[] { "comicFirstTime", "comic2FirstTime", "comic3FirstTime" }) PlayerPrefs.SetString(comic, "false");
-        GameObject scene = Make("ConnectScene", null, false);
-        Wire(scene.AddComponent<ConnectionLoadingScript>());
-        scene.SetActive(true);
-        Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Stadium v4", 100));
-    }
-
     // Fills the public Text/Image/GameObject fields still empty with new children, arrays with none.
     private static T Wire<T>(T c) where T : Component
     {
@@ -215,7 +203,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J13_GoldStartsTrainingAndTheMilestoneRaisesTheModLevel()
     {
-        LogIn();
+        LogIn(Me);
         Stadium((2, "zone7a")); // player2 = p302, a WR with no mod levels
         Frames(2);
         PlayerMono player = GameObject.Find("zone7a/player2").GetComponent<PlayerMono>();
@@ -251,7 +239,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J13_GoldStartRefusedForLowEnergyOrTooLittleGold()
     {
-        LogIn();
+        LogIn(Me);
         PlayerPrefs.SetInt("player2Energy", 15); // the first milestone takes 20 minutes
         Stadium((2, "zone7a"));
         Frames(2);
@@ -276,7 +264,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J14_DiamondsFinishTheRunningTraining()
     {
-        LogIn();
+        LogIn(Me);
         Stadium((2, "zone7a"));
         Frames(2);
         PlayerMono player = GameObject.Find("zone7a/player2").GetComponent<PlayerMono>();
@@ -305,7 +293,7 @@ public class NewStadiumPlayTests : GameTest
     public void J15_LockerRestsAMinuteAtATimeAndDiamondsRefill()
     {
         Server.GetUser(Me).DiamondCards = 30;
-        LogIn();
+        LogIn(Me);
         PlayerPrefs.SetInt("player2Energy", 300);
         Stadium((2, "zone1z"));
         Frames(2);
@@ -340,7 +328,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J16_ConcessionProducesWithOfflineCatchUpAndTheTrayCollects()
     {
-        LogIn();
+        LogIn(Me);
         double minutesNow = (DateTime.Now.ToUniversalTime() - new DateTime(0).ToUniversalTime()).TotalMinutes;
         PlayerPrefs.SetString("lastoffline", (minutesNow - 10.5).ToString()); // away for 10 minutes
         Stadium((2, "zone7b")); // player2 rank 16: tier 1, +100 gold an hour
@@ -370,7 +358,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void InConcessionLeavesALaterLockerTimerAlone()
     {
-        LogIn();
+        LogIn(Me);
         PlayerPrefs.SetInt("player2Energy", 300);
         Stadium((2, "zone7b"));
         Frames(2);
@@ -385,7 +373,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J17_TrayOpensOnRoomsAndStadiumWithTheirInfoScreens()
     {
-        LogIn();
+        LogIn(Me);
         Stadium();
         EngineHost.SendMessage(stands[0].transform.Find("trigger").gameObject, "OnMouseUp");
         EngineHost.Run(0.6f);
@@ -422,7 +410,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J18_UpgradeChargesGoldRaisesTheLevelAndRebuilds()
     {
-        LogIn();
+        LogIn(Me);
         Stadium();
         Frames(2);
         EngineHost.Click(stadiumButton);
@@ -456,7 +444,7 @@ public class NewStadiumPlayTests : GameTest
     [Fact]
     public void J29_ShopLogicBuildsThroughStadiumLoadWhichRestoresThem()
     {
-        LogIn();
+        LogIn(Me);
         root = Make("Stadium", null, false);
         StadiumLoadShop();
         root.SetActive(true);

@@ -13,17 +13,10 @@ public class StartTests : GameTest
 {
     private ConnectionLoadingScript loader;
 
-    /// <summary>Builds ConnectScene as the start does and steps until the game leaves it.</summary>
-    private string RunConnectScene(string host = "127.0.0.1", int frames = 60)
+    /// <summary>Runs ConnectScene as the start does and tells the scene the game went on to.</summary>
+    private string RunConnectScene(string host = "127.0.0.1")
     {
-        PlayerPrefs.SetString("serverIpPrefs", host);
-        GameObject root = Make("ConnectScene", active: false);
-        loader = root.AddComponent<ConnectionLoadingScript>();
-        loader.StepList = Add<Text>("StepList");
-        loader.Step2List = Add<Text>("Step2List");
-        loader.LoadingBar = Add<Image>("LoadingBar");
-        root.SetActive(true);
-        EngineHost.RunUntil(() => SceneManager.GetActiveScene().name != "", frames);
+        loader = LogIn(host: host);
         return SceneManager.GetActiveScene().name;
     }
 

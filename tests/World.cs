@@ -65,5 +65,27 @@ public abstract class GameTest : IDisposable
         return Make(name, parent).AddComponent<T>();
     }
 
+    /// <summary>
+    /// Runs the game's own login scene, ConnectScene, until the game leaves it (or 100 frames). With
+    /// a commId the user is a returning one who has seen the comics.
+    /// </summary>
+    protected static ConnectionLoadingScript LogIn(string commId = null, string host = "127.0.0.1")
+    {
+        PlayerPrefs.SetString("serverIpPrefs", host);
+        if (commId != null)
+        {
+            PlayerPrefs.SetString("commId_prefs", commId);
+            foreach (string comic in new[] { "comicFirstTime", "comic2FirstTime", "comic3FirstTime" }) PlayerPrefs.SetString(comic, "false");
+        }
+        GameObject scene = Make("ConnectScene", active: false);
+        ConnectionLoadingScript loader = scene.AddComponent<ConnectionLoadingScript>();
+        loader.StepList = Add<UnityEngine.UI.Text>("StepList", scene);
+        loader.Step2List = Add<UnityEngine.UI.Text>("Step2List", scene);
+        loader.LoadingBar = Add<UnityEngine.UI.Image>("LoadingBar", scene);
+        scene.SetActive(true);
+        EngineHost.RunUntil(() => loader == null, 100);
+        return loader;
+    }
+
     protected static void Frames(int count = 1, float frame = 1f / 30) { for (int i = 0; i < count; i++) EngineHost.Step(frame); }
 }
