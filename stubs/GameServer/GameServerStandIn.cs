@@ -1,7 +1,7 @@
 // Game-server stand-in: the in-process server that the SmartFox replacement talks to. It keeps the
 // users in memory, seeded from seed.json beside the assembly, and answers the game's extension
 // commands in the shapes the game's code reads. Host-side calls (for tests and the example):
-// Reset, Clock, DropConnection / DropAllConnections, PushDraftPlayer,
+// Reset, Clock, DropConnection, PushDraftPlayer,
 // NotifyDailyRewardsAvailable, and the Users / Requests / Sessions state.
 using System;
 using System.Collections.Generic;
@@ -94,16 +94,6 @@ namespace GameServer
         public int DropConnection(string commId)
         {
             List<ServerSession> dropped = Sessions.Where(s => s.CommId == commId).ToList();
-            foreach (ServerSession session in dropped)
-            {
-                Close(session, "unknown");
-            }
-            return dropped.Count;
-        }
-
-        public int DropAllConnections()
-        {
-            List<ServerSession> dropped = Sessions.ToList();
             foreach (ServerSession session in dropped)
             {
                 Close(session, "unknown");
