@@ -6,11 +6,12 @@ using Sfs2X.Requests;
 
 /// <summary>
 /// Sends one extension command on the shared SmartFox connection and raises response with the
-/// params of each reply to that command.
+/// params of the reply, once for each send of its own.
 /// </summary>
 public class SFSRequest : ISFSRequest {
     private string cmd;
     private SmartFox sfs;
+    private int awaitingReplies;
 
     public event EventHandler<SFSResponseEventArgs> response;
 
@@ -21,12 +22,14 @@ public class SFSRequest : ISFSRequest {
     }
 
     public void send(ISFSObject parameters) {
+        awaitingReplies++;
         sfs.Send(new ExtensionRequest(cmd, parameters));
     }
 
     private void OnExtensionResponse(BaseEvent evt) {
-        if((string)evt.Params["cmd"] == cmd && response != null) {
-            response(this, new SFSResponseEventArgs((ISFSObject)evt.Params["params"]));
+        if((string)evt.Params["cmd"] == cmd && awaitingReplies > 0) {
+            awaitingReplies--;
+            if(response != null) response(this, new SFSResponseEventArgs((ISFSObject)evt.Params["params"]));
         }
     }
 }

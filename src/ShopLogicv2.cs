@@ -64,6 +64,7 @@ public class ShopLogicv2 : MonoBehaviour
 
         foreach(Button button in buildButtons){
             string location = button.transform.parent.parent.gameObject.name;
+            button.onClick.RemoveAllListeners();
             button.onClick.AddListener(delegate { buildTrigged(location);});
         }
 

@@ -130,6 +130,7 @@ public class StadiumUpgradeScreenDisplay : MonoBehaviour
             Debug.Log("upgrade has been purchased");
             //fire the stadium factory here 
             Debug.Log(stadiumLevel.level + " The stadium level!!!!!!!!!");
+            ZoneFactoryScript.Save();
             ZoneFactoryScript.ZoneFactoryLoad();
             SlideTrayScript.UpdateLevel();
             MasterCameraScript.zoomOutCamera(); 

@@ -131,8 +131,7 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
         timer.resetTimer();
         timer.startTimer((int)nextMilestone);
 
-        // The handler is added on every start without removal, so repeat starts fire stopTraining
-        // more than once.
+        timer.timerFinished -= timerFinished;
         timer.timerFinished += timerFinished;
 
         playerContainer.getPlayerHex().startTraining(timer);
@@ -273,6 +272,7 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
             loading = false;
             if (prefsXWrapper != null && currentlyTraining)
             {
+                timer.timerFinished -= timerFinished;
                 timer.timerFinished += timerFinished;
                 timer.startTimer((int)nextMilestone);
                 // The minutes elapsed while away are charged against the player's energy.
@@ -282,6 +282,7 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
             else if (trainingTracker != null && trainingTracker.CurrentlyTraining && currentUTCMillils != null)
             {
                 currentlyTraining = trainingTracker.CurrentlyTraining;
+                timer.timerFinished -= timerFinished;
                 timer.timerFinished += timerFinished;
                 // The server-side tracker path restarts from the minutes computed from the current
                 // UTC time.

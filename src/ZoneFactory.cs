@@ -95,6 +95,7 @@ public class ZoneFactory : MonoBehaviour {
   private void Awake() {
     dataLoader = DataLoader.instance;
     prefsXWrapper = gameObject.AddComponent<PrefsXWrapper>();
+    totalRoomsBuilt = ShopLogicv2.recCount = ShopLogicv2.xpCount = ShopLogicv2.ruydCount = ShopLogicv2.patdCount = ShopLogicv2.fgCount = 0;
     ZoneFactoryLoad();
   }
 
@@ -358,8 +359,8 @@ public class ZoneFactory : MonoBehaviour {
   }
 
   /// <summary>
-  /// Unlike the existing-room branch, a fresh load increments totalRoomsBuilt; the static counter
-  /// is never reset here, so reloading this factory adds to it again.
+  /// Unlike the existing-room branch, a fresh load increments totalRoomsBuilt; Awake zeroes the
+  /// counters, so a stadium scene counts its rooms from none.
   /// </summary>
   public void loadTrainingRoom(GameObject parent){
     if(parent.GetComponent<TrainingRoom>() != null){
@@ -378,7 +379,7 @@ public class ZoneFactory : MonoBehaviour {
   /// scoreboardBuilt is set before subscribers write, and the wrapper is flushed only after every
   /// handler has run.
   /// </summary>
-  private void Save(){
+  public void Save(){
     prefsXWrapper.SetBool("scoreboardBuilt",this.scoreboardActive);
     if(saveEvent != null)
     {

@@ -240,6 +240,24 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("DraftReadyUp", Scene());
     }
 
+    // Fault: the login reply brought last week's team back, so a week later the draft was refused.
+    [Fact]
+    public void AWeekAfterDraftingTheDraftOpensAgain()
+    {
+        GameServerStandIn server = GameServerStandIn.Instance;
+        LogIn("seed-user-1");
+        Assert.Equal(1, PlayerPrefs.GetInt("numTeamsPrefs"));
+        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
+        server.Clock = () => server.SeasonStartUtcMs + 22L * 24 * 3600 * 1000; // week 4
+        LogIn("seed-user-1");
+
+        DraftSceneSwitch draftSwitch = Add<DraftSceneSwitch>("DraftButton");
+        draftSwitch.redWarningText = Add<Text>("RedWarning");
+        EngineHost.Click(ButtonFor("Draft", draftSwitch.DraftScene_ButtonPressed));
+        EngineHost.Run(0.2f);
+        Assert.Equal("DraftReadyUp", Scene());
+    }
+
     // ---- J43 Intro video ----
 
     [Fact]

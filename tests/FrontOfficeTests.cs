@@ -84,9 +84,13 @@ public class FrontOfficeTests : GameTest
         office.SetActive(true);
     }
 
-    private void GiveSeedUser1ASecondTeam()
+    // The seed user, given seed-user-2's team too, logs in; the team list (J36) saves both.
+    private void LogInWithTwoTeams()
     {
+        LogIn("seed-user-1");
         server.GetUser("seed-user-1").Teams.Add(server.GetUser("seed-user-2").Teams[0]);
+        Add<MyFantasyTeamGetter>("MyFantasyTeamGetter");
+        Frames(2);
     }
 
     private string[] TeamsAsked(string cmd)
@@ -98,8 +102,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void FrontOfficeShowsEachTeamsRosterAndScoresAsTheArrowsTurn()
     {
-        GiveSeedUser1ASecondTeam();
-        LogIn("seed-user-1");
+        LogInWithTwoTeams();
         BuildOffice();
         Frames(3);
         Assert.Equal("(TEAM 1/2)", top.text);
@@ -126,13 +129,11 @@ public class FrontOfficeTests : GameTest
         Assert.Equal(new[] { "team-1001", "team-1002", "team-1002" }, TeamsAsked("rfscore"));
     }
 
-    // Fault 1: Start raised currentTeam after showing team 1, and the saved list ended with a comma.
+    // Fault 1: Start raised currentTeam after showing team 1.
     [Fact]
     public void ArrowsWrapOverTheSavedTeamsOnly()
     {
-        GiveSeedUser1ASecondTeam();
-        LogIn("seed-user-1");
-        Assert.Equal("team-1001,team-1002", PlayerPrefs.GetString("fantasyTeams"));
+        LogInWithTwoTeams();
         BuildOffice();
         Frames(2);
         EngineHost.Click(right);
@@ -197,10 +198,7 @@ public class FrontOfficeTests : GameTest
     [Fact]
     public void TeamListFromTheServerIsSaved()
     {
-        LogIn("seed-user-1");
-        GiveSeedUser1ASecondTeam();
-        Add<MyFantasyTeamGetter>("MyFantasyTeamGetter");
-        Frames(2);
+        LogInWithTwoTeams();
         Assert.Equal("team-1001,team-1002", PlayerPrefs.GetString("fantasyTeams"));
     }
 
@@ -309,5 +307,22 @@ public class FrontOfficeTests : GameTest
         Assert.Equal("user-1", PlayerPrefs.GetString("commId_prefs"));
         Assert.Equal("team-2001", PlayerPrefs.GetString("fantasyTeams"));
         Assert.Equal("Alden Marsh", PlayerPrefs.GetString("player0NamePrefs"));
+    }
+
+    // Fault: a sample team made in the week of the user's team came back as a second team at login,
+    // and its players replaced the first team's.
+    [Fact]
+    public void ASecondTeamThisWeekLeavesTheFirstAtLogIn()
+    {
+        LogIn("seed-user-1");
+        GenerateTeamData generator = Add<GenerateTeamData>("GenerateTeamData");
+        Button generate = ButtonFor(Make("GenerateButton"), generator.GenerateData);
+        Frames(1);
+        EngineHost.Click(generate.gameObject);
+
+        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
+        LogIn("seed-user-1");
+        Assert.Equal(1, PlayerPrefs.GetInt("numTeamsPrefs"));
+        Assert.Equal("Jasper Nkemelu", PlayerPrefs.GetString("player2NamePrefs"));
     }
 }

@@ -240,6 +240,9 @@ public class NewStadiumBuildTests : GameTest
         s = Build();
         Assert.Same(s.panel["Zone2z"], Parent(s.P(2)));
         Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level); // fault 2
+        EngineHost.Click(s.button["OpenShop"]); // the reloaded scene counts its one room once
+        Assert.Equal("1/1", s.shop.recText.text);
+        Assert.Equal(1, ZoneFactory.totalRoomsBuilt);
     }
 
     // ---- J9, J10 ----

@@ -28,7 +28,9 @@ public class NewStadiumPlayTests : GameTest
     private SlideTray tray;
     private StadiumUpgradeScreenDisplay upgradeScreen;
     private MasterCamera masterCamera;
-    private GameObject stadiumButton, upgradeGoldButton;
+    private GameObject stadiumButton, upgradeGoldButton, receptionButton;
+    private ShopLogicv2 shopV2;
+    private string room7aType = "Recpt";
 
     private static GameServerStandIn Server { get { return GameServerStandIn.Instance; } }
 
@@ -72,7 +74,8 @@ public class NewStadiumPlayTests : GameTest
     }
 
     // Level 1 (and 2, same zones): locker zone1z, concessions zone7b/zone8b, custom room zone7a with
-    // its 3D zone; players "playerN" at the given zones (their profile comes from the login).
+    // its 3D zone (room7aType built there); players "playerN" at the given zones (their profile comes
+    // from the login).
     private void Stadium(params (int player, string zone)[] players)
     {
         root = Make("Stadium v4", null, false);
@@ -124,7 +127,7 @@ public class NewStadiumPlayTests : GameTest
         }
         room = Zone("zone7a");
         Trigger(room);
-        GameObject room3d = Make("zone7a3D", root);
+        GameObject room3d = Make("zone7a", Make("Zones3D", root));
         Make("reception", Make("Rooms", room3d), false);
         Make("Build", Make("Override", room3d)).AddComponent<Button>();
 
@@ -137,8 +140,10 @@ public class NewStadiumPlayTests : GameTest
         stadiumLoad.trainingDisplay = trainingScreen.trainingDisplay;
         stadiumLoad.concessionDisplay = concessionScreen.concessionDisplay;
 
-        ShopLogicv2 shopV2 = Add<ShopLogicv2>("ShopV2", root);
+        shopV2 = Add<ShopLogicv2>("ShopV2", root);
         shopV2.WalletScript = wallet;
+        shopV2.ReceptionRoomCost = 1000;
+        receptionButton = Btn("Reception", shopV2.gameObject, shopV2.receptionButtonPressed);
         shopV2.Stadium1OverrideButtons = shopV2.Stadium2OverrideButtons = new[] { Make("Override7a", shopV2.gameObject) };
         Wire(shopV2);
 
@@ -176,7 +181,7 @@ public class NewStadiumPlayTests : GameTest
             lockerScreen.lockerDisplay, lockerScreen.RedErrorCard, concessionScreen.concessionDisplay }) hidden.SetActive(false);
         Wire(tray);
 
-        PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
+        PlayerPrefs.SetString("zone7aRoomTypePrefs", room7aType);
         root.SetActive(true);
     }
 
@@ -234,6 +239,11 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal("96%", trainingScreen.energyPercentText.text);
         EngineHost.Run(120, 1f);
         Assert.Equal(480, player.energy.Amount); // resting in the room again: the drain stopped
+
+        EngineHost.Click(trainingScreen.goldButton); // a second run in the room: one hltmod, one level
+        EngineHost.Run(60 * 60 + 1, 1f);
+        Assert.Equal(2, Sent("hltmod"));
+        Assert.Equal(2, ServerPlayer("p302").ModLevels["Recpt"]);
     }
 
     [Fact]
@@ -437,6 +447,48 @@ public class NewStadiumPlayTests : GameTest
         Frames(3);
         Assert.Equal(1, Sent("stdmupg"));
         Assert.Equal(2000, wallet.GetGoldCardAmount());
+
+        wallet.SetGoldCardAmount(160000); // the second upgrade is charged once
+        EngineHost.Click(upgradeGoldButton);
+        Frames(3);
+        Assert.Equal(3, Server.GetUser(Me).StadiumLevel);
+        Assert.Equal(85000, wallet.GetGoldCardAmount());
+    }
+
+    // Fault: each rebuild added one more buildTrigged to the Build buttons, and the second one threw.
+    [Fact]
+    public void AfterTheUpgradeOneBuildTapBuildsOneRoom()
+    {
+        LogIn(Me);
+        room7aType = string.Empty;
+        Stadium();
+        Frames(2);
+        EngineHost.Click(upgradeGoldButton);
+        Frames(3);
+
+        EngineHost.Click(receptionButton);
+        EngineHost.Click(GameObject.Find("Zones3D/zone7a/Override/Build"));
+        Assert.Equal("Recpt", room.GetComponent<TrainingRoom>().getScoreType());
+        Assert.Equal(1000, wallet.GetGoldCardAmount());
+    }
+
+    // Fault: the upgrade's rebuild restored every player from the last save.
+    [Fact]
+    public void UpgradeKeepsWhatChangedSinceTheLastSave()
+    {
+        LogIn(Me);
+        PlayerPrefs.SetInt("player2Energy", 260);
+        Stadium((2, "zone1z"));
+        Frames(2);
+        PlayerMono player = GameObject.Find("zone1z/player2").GetComponent<PlayerMono>();
+        EngineHost.Run(20 * 60, 1f);
+        Assert.True(stands[0].GetComponent<ConcessionZone>().placePlayer(player));
+
+        EngineHost.Click(upgradeGoldButton);
+        Frames(3);
+        Assert.Equal(2, Server.GetUser(Me).StadiumLevel);
+        Assert.Same(stands[0].transform, player.transform.parent);
+        Assert.Equal(280, player.energy.Amount);
     }
 
     // ---- J29: the StadiumLoad shop ----

@@ -27,7 +27,13 @@ public abstract class GameTest : IDisposable
 
     public void Dispose() { EngineHost.Reset(); }
 
-    protected static void ServerReset() { GameServer.GameServerStandIn.Instance.Reset(); }
+    // The server's clock stands at 10:00 UTC in season week 3, the week the seed teams were drafted.
+    protected static void ServerReset()
+    {
+        GameServer.GameServerStandIn server = GameServer.GameServerStandIn.Instance;
+        server.Reset();
+        server.Clock = () => server.SeasonStartUtcMs + (14 * 24 + 10) * 3600 * 1000L;
+    }
 
     private static void RestoreStatics()
     {

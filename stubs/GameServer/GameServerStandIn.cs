@@ -248,10 +248,13 @@ namespace GameServer
             rtn.PutLong("accountAge", (now - user.CreatedUtcMs) / DayMs);
             rtn.PutInt("gamesWon", user.GamesWon);
             rtn.PutLong("lastOffline", user.LastOfflineUtcMs);
-            if (user.Teams.Count > 0)
+            // Only this week's teams, at most numTeams when the game sends it.
+            List<FantasyTeam> weekTeams = user.Teams.Where(t => t.DraftedWeek == week)
+                .Take(p.ContainsKey("numTeams") ? p.GetInt("numTeams") : int.MaxValue).ToList();
+            if (weekTeams.Count > 0)
             {
                 SFSObject teams = new SFSObject();
-                foreach (FantasyTeam team in user.Teams)
+                foreach (FantasyTeam team in weekTeams)
                 {
                     teams.PutSFSArray(team.TeamId, PlayerArray(team));
                 }
@@ -376,7 +379,7 @@ namespace GameServer
         }
 
         // Gives the user a new team of one pool player per position (QB, RB, WR, TE, K), taking
-        // each position's players in turn. No reply; the team shows at the next login.
+        // each position's players in turn, drafted this week. No reply; the team shows at the next login.
         private void GenerateSampleTeam(ServerSession session, SFSObject p)
         {
             ServerUser user = UserFor(session, p, "usrId");
@@ -385,7 +388,7 @@ namespace GameServer
                 return;
             }
             int n = generatedTeams++;
-            FantasyTeam team = new FantasyTeam { TeamId = "team-" + (2001 + n) };
+            FantasyTeam team = new FantasyTeam { TeamId = "team-" + (2001 + n), DraftedWeek = CurrentWeek() };
             foreach (string position in TeamPositions)
             {
                 List<PoolPlayer> atPosition = Players.Values.Where(pl => pl.Position == position).ToList();
@@ -412,9 +415,10 @@ namespace GameServer
             Reply(session, "stmod", rtn);
         }
 
-        // Stops training (teamId, playerId, sctpe, haltFlag, bL). A finished run (haltFlag false) or a
-        // bought one (bL) raises the mod level of that score type by one, up to 5; an unfinished
-        // halt keeps it. Replies pid, success, modlvl (0 for an unknown player).
+        // Stops training (teamId, playerId, sctpe, haltFlag, bL). For a player in training, a finished
+        // run (haltFlag false) or a bought one (bL) raises the mod level of that score type by one, up
+        // to 5; an unfinished halt, or a player not in training, keeps it. Replies pid, success, modlvl
+        // (0 for an unknown player).
         private void HaltModTraining(ServerSession session, SFSObject p)
         {
             string playerId = p.GetUtfString("playerId");
@@ -424,7 +428,7 @@ namespace GameServer
             {
                 string scoreType = p.GetUtfString("sctpe") ?? player.TrainingScoreType;
                 modLevel = player.GetModLevel(scoreType);
-                if (p.GetBool("bL") || !p.GetBool("haltFlag"))
+                if (player.CurrentlyTraining && (p.GetBool("bL") || !p.GetBool("haltFlag")))
                 {
                     modLevel = Math.Min(MaxModLevel, modLevel + 1);
                 }

@@ -28,6 +28,8 @@ namespace GameServer
     public class FantasyTeam
     {
         public string TeamId { get; set; }
+        // Season week in which the team was drafted; the login reply carries only this week's teams.
+        public int DraftedWeek { get; set; }
         public List<TeamPlayer> Players { get; set; } = new List<TeamPlayer>();
     }
 
