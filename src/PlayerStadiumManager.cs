@@ -482,6 +482,13 @@ public partial class PlayerStadiumManager : MonoBehaviour
         TrainingManager.zone9aTime = 0;
         TrainingManager.zone10aTime = 0;
 
+        // Every zone is emptied, so each counts as stopped, saved so that TimerMaster's load agrees.
+        TimerMaster.timerStoped7a = TimerMaster.timerStoped8a = TimerMaster.timerStoped9a = TimerMaster.timerStoped10a = 1;
+        PlayerPrefs.SetInt("timerStoped7aPrefs", 1);
+        PlayerPrefs.SetInt("timerStoped8aPrefs", 1);
+        PlayerPrefs.SetInt("timerStoped9aPrefs", 1);
+        PlayerPrefs.SetInt("timerStoped10aPrefs", 1);
+
 
         // Set just before the branch below, so that branch always runs from here.
         resetOnLoad = true;

@@ -362,6 +362,7 @@ public static float p5energyElapsed;
 		{
 			zoneBValue = 5.55;
 			zoneBCap = 5000;
+			TimerMasterScript.stopzoneBTimer();
 			TimerMasterScript.startzoneBTimer();
 			zoneBFull = 1; // bool: 1 = true, zero = false
 			

@@ -1065,10 +1065,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             }
             else if (TrainingManager.player2DisplayIndx == 1111)
             {
-                // Player 2 also shows the gold card when the zone 7a timer is off, whatever
-                // timerStoped7a holds. This applies to every zone 7a code in this block, but not
-                // to zones 8a to 10a.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     // Only the gold path clears slot 2's energy flag.
                     playerTapEnergy.p2EnergyOn = 0;
@@ -1087,8 +1084,6 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                 }
                 else if (TimerMaster.timerStoped7a == 0)
                 {
-                    // Reached only when timerStoped7a is 0 and the zone 7a timer is on, because
-                    // the gold test above claims the timer-off case first.
                     goldcard2.SetActive(false);
                     greycard.SetActive(false);
                     diamondcard2.SetActive(true);
@@ -1110,9 +1105,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             }
             else if (TrainingManager.player2DisplayIndx == 1211)
             {
-                // Code 1211 on zone 7a also accepts a stopped or switched-off timer for the gold
-                // card.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                // Code 1211 on zone 7a shows the gold card while the zone's timer is stopped.
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     playerTapEnergy.p2EnergyOn = 0;
                     greycard.SetActive(false);
@@ -1151,8 +1145,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             }
             else if (TrainingManager.player2DisplayIndx == 1311)
             {
-                // Code 1311 on zone 7a, with the same timer-off rule for gold.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                // Code 1311 on zone 7a, with the same stopped-timer rule for gold.
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     playerTapEnergy.p2EnergyOn = 0;
                     greycard.SetActive(false);
@@ -1191,8 +1185,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             }
             else if (TrainingManager.player2DisplayIndx == 2111)
             {
-                // Code 2111 on zone 7a, with the same timer-off rule for gold.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                // Code 2111 on zone 7a, with the same stopped-timer rule for gold.
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     playerTapEnergy.p2EnergyOn = 0;
                     greycard.SetActive(false);
@@ -1232,8 +1226,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
 
             else if (TrainingManager.player2DisplayIndx == 3111)
             {
-                // Code 3111 on zone 7a, with the same timer-off rule for gold.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                // Code 3111 on zone 7a, with the same stopped-timer rule for gold.
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     playerTapEnergy.p2EnergyOn = 0;
                     greycard.SetActive(false);
@@ -1273,8 +1267,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             else if (TrainingManager.player2DisplayIndx == 4111 || TrainingManager.player2DisplayIndx == 5111)
             {
                 // Codes 4111 and 5111 share this branch, and both take gold when the zone 7a timer
-                // is off.
-                if (TimerMaster.timerStoped7a == 1 || TimerMaster.zone7aTimerOn == false)
+                // is stopped.
+                if (TimerMaster.timerStoped7a == 1)
                 {
                     playerTapEnergy.p2EnergyOn = 0;
                     greycard.SetActive(false);

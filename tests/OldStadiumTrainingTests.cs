@@ -296,6 +296,25 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("timerStoped8aPrefs"));
     }
 
+    // Fault: the weekly reset emptied a training zone but left its timer running, so the next
+    // player dropped there trained without the gold start.
+    [Fact]
+    public void AfterTheWeeklyResetAZoneTrainsOnlyFromTheGoldStart()
+    {
+        PlayerPrefs.SetString("locker1NamePrefs", Joe);
+        PlayerPrefs.SetInt("timerStoped7aPrefs", 0);       // zone 7a was training last week
+        PlayerStadiumManager.panel7aInfo = "recepTrain1";   // ZoneManager's room in 7a
+        ZoneManager.zone7aMilestones = new[] { 0, 20, 60, 120, 240, 480 };
+        BuildStadium();
+        EngineHost.Run(2f);
+
+        DragCard(1, board.Panel7a);
+        EngineHost.Run(600f, 0.5f);
+        Assert.Equal("PlayerPanel7a", PlayerStadiumManager.player1Location);
+        Assert.Equal(0f, TrainingManager.zone7aTime);
+        Assert.Equal(1, PlayerPrefs.GetInt("timerStoped7aPrefs"));
+    }
+
     // ---- J26 ----
 
     [Fact]
@@ -357,6 +376,27 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(0.1, TrainingManager.player1RecepValue);
         Assert.True(Ui("goldcard1").activeSelf);
         Assert.Equal("1500", Ui("CardCostText").GetComponent<Text>().text);
+    }
+
+    // Fault: slot 2's panel in zone 7a also took the gold path while zone7aTimerOn was false (until
+    // drag mode ends), so the gold card stayed and each press charged the start again.
+    [Fact]
+    public void J27_SlotTwoDroppedInZone7aGoesFromGoldStartToDiamondFinish()
+    {
+        SavedBoard();
+        ZoneManager.currentGoldCardQuantity = 3500;
+        BuildStadium();
+        Ui("goldcard2").AddComponent<Button>().onClick.AddListener(Tap(2).startTrainTimer2);
+        EngineHost.Run(2f);
+        DragCard(2, board.Panel7a);
+        EngineHost.Run(1f);
+        Assert.True(Ui("goldcard2").activeSelf);
+
+        EngineHost.Click(Ui("goldcard2"));
+        EngineHost.Run(60f, 0.1f);
+        Assert.False(Ui("goldcard2").activeSelf);
+        Assert.True(Ui("diamondcard2").activeSelf);
+        Assert.Equal(3000, ZoneManager.currentGoldCardQuantity);
     }
 
     [Fact]

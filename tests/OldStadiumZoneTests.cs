@@ -120,6 +120,18 @@ public class OldStadiumZoneTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("scoreBoardBuiltPrefs"));
     }
 
+    // Fault: onStadiumReturn started a second zone-B timer beside Start's, doubling the income.
+    [Fact]
+    public void ZoneBPaysFromOneTimer()
+    {
+        Stadium s = BuildStadium();
+        s.root.SetActive(true);
+        Frames(1);
+        double stored = ZoneManager.zoneBStored;
+        EngineHost.Run(300f, 0.5f);
+        Assert.Equal(stored + 30 * 5.55, ZoneManager.zoneBStored, 6);   // 7 s, then every 10 s
+    }
+
     [Fact]
     public void J28_SavedZonesRestore_FullStadiumBlocksRooms_TooLittleGoldRefused()
     {
