@@ -17,7 +17,7 @@ public class FrontOfficeTests : GameTest
 
     public FrontOfficeTests()
     {
-        now = server.SeasonStartUtcMs + 14 * DayMs + 10 * 3600 * 1000L; // week 3, 10:00 UTC
+        now = server.Clock(); // the base's week 3, 10:00 UTC, moved by this class's tests
         server.Clock = () => now;
     }
 
@@ -289,6 +289,17 @@ public class FrontOfficeTests : GameTest
         Assert.Equal(34000, PlayerPrefs.GetInt("currentGoldCardPrefs"));
     }
 
+    // The generate button's press, then a new login of the same user.
+    private static void GenerateATeamAndLogInAgain(string commId)
+    {
+        GenerateTeamData generator = Add<GenerateTeamData>("GenerateTeamData");
+        Button generate = ButtonFor(Make("GenerateButton"), generator.GenerateData);
+        Frames(1);
+        EngineHost.Click(generate.gameObject);
+        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
+        LogIn(commId);
+    }
+
     // J39
     [Fact]
     public void SampleTeamIsTheUsersAtTheNextLogIn()
@@ -297,13 +308,7 @@ public class FrontOfficeTests : GameTest
         string commId = PlayerPrefs.GetString("commId_prefs");
         Assert.Equal("user-1", commId);
         Assert.False(PlayerPrefs.HasKey("fantasyTeams"));
-        GenerateTeamData generator = Add<GenerateTeamData>("GenerateTeamData");
-        Button generate = ButtonFor(Make("GenerateButton"), generator.GenerateData);
-        Frames(1);
-        EngineHost.Click(generate.gameObject);
-
-        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
-        LogIn(commId);
+        GenerateATeamAndLogInAgain(commId);
         Assert.Equal("user-1", PlayerPrefs.GetString("commId_prefs"));
         Assert.Equal("team-2001", PlayerPrefs.GetString("fantasyTeams"));
         Assert.Equal("Alden Marsh", PlayerPrefs.GetString("player0NamePrefs"));
@@ -315,13 +320,7 @@ public class FrontOfficeTests : GameTest
     public void ASecondTeamThisWeekLeavesTheFirstAtLogIn()
     {
         LogIn("seed-user-1");
-        GenerateTeamData generator = Add<GenerateTeamData>("GenerateTeamData");
-        Button generate = ButtonFor(Make("GenerateButton"), generator.GenerateData);
-        Frames(1);
-        EngineHost.Click(generate.gameObject);
-
-        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
-        LogIn("seed-user-1");
+        GenerateATeamAndLogInAgain("seed-user-1");
         Assert.Equal(1, PlayerPrefs.GetInt("numTeamsPrefs"));
         Assert.Equal("Jasper Nkemelu", PlayerPrefs.GetString("player2NamePrefs"));
     }
