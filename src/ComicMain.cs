@@ -28,6 +28,8 @@ public class ComicMain : MonoBehaviour {
 
         if (currentScene.name == "Comic")
         {
+            PlayerPrefs.SetString("comicFirstTime", "false");
+            PlayerPrefs.Save();
             SceneManager.LoadScene("DraftReadyUp");
         }else if(currentScene.name == "Comic2"){
             PlayerPrefs.SetString("comic2FirstTime", "false");

@@ -76,6 +76,25 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("false", PlayerPrefs.GetString("comic3FirstTime"));
     }
 
+    // Fault: nothing set comicFirstTime to "false", so every launch made a new user and showed Comic.
+    [Fact]
+    public void AfterTheFirstComicTheNextLaunchLogsInTheSameUser()
+    {
+        LogIn();
+        Assert.Equal("Comic", Scene());
+        EngineHost.Click(ButtonFor("Next", Add<ComicMain>("ComicMain").comicTrigger));
+        Frames();
+        Assert.Equal("DraftReadyUp", Scene());
+
+        RestartTheApp();
+        LogIn();
+
+        GameServer.GameServerStandIn server = GameServer.GameServerStandIn.Instance;
+        Assert.Equal("user-1", server.Requests[^1].Params.GetUtfString("usrId"));
+        Assert.False(server.Users.ContainsKey("user-2"));
+        Assert.Equal("Comic2", Scene());
+    }
+
     [Fact]
     public void LeavingAComicMidwayShowsItAgainNextTime()
     {

@@ -93,5 +93,14 @@ public abstract class GameTest : IDisposable
         return loader;
     }
 
+    /// <summary>The app is closed and started again: its objects and statics go, PlayerPrefs and the server stay.</summary>
+    protected static void RestartTheApp()
+    {
+        EngineHost.ApplicationQuit();
+        ConnectionManagerUtility.getSmartFoxConnection().Disconnect();
+        EngineHost.Reset(keepPlayerPrefs: true);
+        RestoreStatics();
+    }
+
     protected static void Frames(int count = 1, float frame = 1f / 30) { for (int i = 0; i < count; i++) EngineHost.Step(frame); }
 }
