@@ -12,7 +12,7 @@ public class BackupProfileData : MonoBehaviour
     void Start()
     {
         StopCoroutine("backupCoroutine");
-        StartCoroutine("backupCoroutine", 0.001f);
+        StartCoroutine("backupCoroutine");
     }
 
     public static void backup(int? goldCardOpt = null, int? diamondCardOpt = null)

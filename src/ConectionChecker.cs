@@ -40,6 +40,12 @@ public class ConectionChecker : MonoBehaviour
         }
     }
 
+    void OnDestroy(){
+        if (sfs != null){
+            sfs.RemoveEventListener(SFSEvent.CONNECTION_LOST, OnConnectionLost);
+        }
+    }
+
     void reload(){
         sfs.Disconnect();
         ConnectionManagerUtility.refreshSFS();

@@ -198,7 +198,7 @@ public class ConnectionLoadingScript : MonoBehaviour
             firstTime = true;
         }
 
-        if(!firstTime) {
+        if(!commId.Equals(noCommIdKey)) {
             Debug.Log(firstTime + "inside if");
             data.PutUtfString("usrId", commId);
             data.PutInt("numTeams", 1);
@@ -278,8 +278,15 @@ public class ConnectionLoadingScript : MonoBehaviour
     #region Clean up
     void OnDestroy()
     {
-        //Remove all SFS event listeners
-        sfs.RemoveAllEventListeners();
+        //Remove this script's SFS event listeners
+        sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+        sfs.RemoveEventListener(SFSEvent.CONNECTION, OnConnection);
+        sfs.RemoveEventListener(SFSEvent.LOGIN, OnLogin);
+        sfs.RemoveEventListener(SFSEvent.LOGIN_ERROR, OnConnectionLost);
+        sfs.RemoveEventListener(SFSEvent.ROOM_JOIN, OnJoinRoom);
+        sfs.RemoveEventListener(SFSEvent.ROOM_JOIN_ERROR, OnJoinRoomError);
+        sfs.RemoveEventListener(SFSEvent.ROOM_VARIABLES_UPDATE, onRoomVarsUpdate);
+        sfs.RemoveEventListener(SFSEvent.USER_VARIABLES_UPDATE, onUserVarsUpdate);
 
         sfs.AddEventListener(SFSEvent.CONNECTION_LOST, OnConnectionLost);
     }

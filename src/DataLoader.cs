@@ -62,7 +62,7 @@ public class DataLoader : MonoBehaviour {
 				PlayerPrefs.SetString("teamIdPrefs", teamName);
 				fantasyTeamIds += teamName + ',';
 				for(int i=0; i<roster.Size(); i++){
-                    loadPlayer((ISFSObject) roster.GetElementAt(i), i, teamName);
+                    loadPlayer((ISFSObject) roster.GetElementAt(i), numPlayers, teamName);
                     numPlayers += 1;
 				}
 			}

@@ -84,6 +84,7 @@ public class PrefsXWrapper : MonoBehaviour, IPrefsXWrapper {
 			Destroy(this);
 			return;
 		}
+		_instance = this;
 		DontDestroyOnLoad(gameObject);
 	}
 }

@@ -24,6 +24,12 @@ public class ResponseMapper : MonoBehaviour
         sfs.AddEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
     }
 
+    void OnDestroy()
+    {
+        if (sfs != null)
+            sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+    }
+
     void Update()
     {
 

@@ -95,6 +95,24 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("Comic2", Scene());
     }
 
+    // Fault: leaving the first comic midway left comicFirstTime "true", and the next launch logged in
+    // without usrId, so the server made a new user in place of the stored one.
+    [Fact]
+    public void LeavingTheFirstComicMidwayKeepsTheUserAtTheNextLaunch()
+    {
+        LogIn();
+        Add<ComicMain>("ComicMain");
+        Frames();
+
+        RestartTheApp();
+        LogIn();
+
+        GameServer.GameServerStandIn server = GameServer.GameServerStandIn.Instance;
+        Assert.Equal("user-1", server.Requests[^1].Params.GetUtfString("usrId"));
+        Assert.False(server.Users.ContainsKey("user-2"));
+        Assert.Equal("Comic", Scene());
+    }
+
     [Fact]
     public void LeavingAComicMidwayShowsItAgainNextTime()
     {
