@@ -19,6 +19,10 @@ public class DailyRewardClaimer : MonoBehaviour
         sfs.AddEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
     }
 
+    void OnDestroy(){
+        sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+    }
+
     void Update(){
         if (sfs != null){
             sfs.ProcessEvents();
@@ -27,7 +31,7 @@ public class DailyRewardClaimer : MonoBehaviour
 
 	public void ClaimRewards () {
 		string commId = PlayerPrefs.GetString("commId_prefs");
-        if(commId != null && commId != "null"){
+        if(!string.IsNullOrEmpty(commId) && commId != "null"){
             ISFSObject obj = new SFSObject();
 
             int goldCardCount = (int) PlayerPrefs.GetInt("currentGoldCardPrefs");

@@ -23,6 +23,10 @@ public class DisplayRosterLoader : MonoBehaviour {
 		sfs.AddEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
 	}
 
+	void OnDestroy () {
+		sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+	}
+
 	// Update is called once per frame
 	void Update () {
 		if (sfs != null)

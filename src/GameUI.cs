@@ -91,8 +91,7 @@ public class GameUI : MonoBehaviour
 
     public void OnDestroy()
     {
-        // This removes every listener on the shared connection, not only this screen's.
-        sfs.RemoveAllEventListeners();
+        sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
     }
 
     /// <summary>

@@ -47,7 +47,6 @@ public class MyFantasyTeamGetter : MonoBehaviour {
 		}
 	}
 	public void OnDestroy(){
-		// Removes every listener on the shared connection, not only this one.
-		sfs.RemoveAllEventListeners();
+		sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
 	}
 }

@@ -42,6 +42,10 @@ public class ScoreBoardWindow : MonoBehaviour {
 		sfs.AddEventListener (SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
 
 	}
+
+	void OnDestroy () {
+		sfs.RemoveEventListener (SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+	}
 	
 	// Update is called once per frame
 	void Update () {
@@ -77,17 +81,17 @@ public class ScoreBoardWindow : MonoBehaviour {
 			}
 			else
 			{
-				// Only 1, 2 and 3 get special suffixes, so 21 shows as "21th" and 11 as "11th".
+				// Places ending in 1, 2 or 3 get special suffixes, except 11 to 13, so 21 shows as "21st" and 11 as "11th".
 				string end = "th";
-				if(place == 1)
+				if(place % 10 == 1 && place % 100 != 11)
 				{
 					end = "st";
 				}
-				else if(place == 2)
+				else if(place % 10 == 2 && place % 100 != 12)
 				{
 					end = "nd";
 				}
-				else if (place == 3)
+				else if (place % 10 == 3 && place % 100 != 13)
 				{
 					end = "rd";
 				}

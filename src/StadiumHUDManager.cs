@@ -48,6 +48,10 @@ public class StadiumHUDManager : MonoBehaviour {
         }
     }
 
+    void OnDestroy() {
+        sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+    }
+
     // Update is called once per frame
     void Update() {
         if (sfs != null) {

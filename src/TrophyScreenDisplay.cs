@@ -38,6 +38,11 @@ public class TrophyScreenDisplay : MonoBehaviour
         }
     }
 
+    private void OnDestroy()
+    {
+        sfs.RemoveEventListener(Sfs2X.Core.SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
+    }
+
     public void OnExtensionResponse(BaseEvent evt)
     {
         string cmd = (string)evt.Params["cmd"];
@@ -55,18 +60,18 @@ public class TrophyScreenDisplay : MonoBehaviour
             }
             else
             {
-                // Only ranks 1 to 3 get special suffixes, so 11 becomes "11th" but 21 becomes
-                // "21th".
+                // Ranks ending in 1 to 3 get special suffixes, except 11 to 13, so 11 becomes "11th"
+                // and 21 becomes "21st".
                 string ordinalRank = "th";
-                if ((rank == 1) && (rank != null))
+                if ((rank % 10 == 1 && rank % 100 != 11) && (rank != null))
                 {
                     ordinalRank = "st";
                 }
-                else if ((rank == 2) && (rank != null))
+                else if ((rank % 10 == 2 && rank % 100 != 12) && (rank != null))
                 {
                     ordinalRank = "nd";
                 }
-                else if ((rank == 3) && (rank != null))
+                else if ((rank % 10 == 3 && rank % 100 != 13) && (rank != null))
                 {
                     ordinalRank = "rd";
                 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using GameServer;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -287,6 +288,58 @@ public class FrontOfficeTests : GameTest
         EngineHost.Click(claim.gameObject);
         Frames(2);
         Assert.Equal(34000, PlayerPrefs.GetInt("currentGoldCardPrefs"));
+    }
+
+    // Fault: the team-list getter and the draft screen removed every listener on the shared
+    // connection when destroyed, so the screens still open got no more replies.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void LeavingAScreenKeepsTheOtherScreensReplies(bool draftScreen)
+    {
+        LogIn("seed-user-1");
+        Button claim = DailyRewardButton();
+        GameObject leaving = Make("LeavingScreen");
+        if (draftScreen)
+        {
+            GameUI ui = leaving.AddComponent<GameUI>();
+            ui.roomName = Add<Text>("RoomName", leaving);
+            ui.roomID = Add<Text>("RoomId", leaving);
+        }
+        else leaving.AddComponent<MyFantasyTeamGetter>();
+        Frames(2);
+        Object.Destroy(leaving);
+        Frames(1);
+        EngineHost.Click(claim.gameObject);
+        Frames(2);
+        Assert.Equal(33000, PlayerPrefs.GetInt("currentGoldCardPrefs"));
+    }
+
+    // Fault: the HUD, roster, score board and daily-reward screens kept their listeners after their
+    // scene went, so on the next visit the destroyed ones took the replies too.
+    [Fact]
+    public void ScreensOfAnEarlierVisitTakeNoMoreReplies()
+    {
+        LogIn("seed-user-1");
+        PlayerPrefs.SetString("lastDraftedTeamId", "team-1001");
+        Button claim = null;
+        for (int visit = 0; visit < 2; visit++)
+        {
+            SceneManager.LoadScene("StadiumScene");
+            Frames(1);
+            GameObject team1 = Make("Team1", Make("FrontOfficeWindows", Make("HUD"), false));
+            Add<Text>("WeekText", team1);
+            Slots("Players", team1);
+            Add<StadiumHUDManager>("StadiumHUDManager");
+            BuildOffice();
+            claim = DailyRewardButton();
+            Frames(3);
+        }
+        EngineHost.Run(1.2f);
+        Assert.Equal("1st Place", place.text);
+        EngineHost.Click(claim.gameObject);
+        Frames(2);
+        Assert.Equal(33000, PlayerPrefs.GetInt("currentGoldCardPrefs"));
     }
 
     // The generate button's press, then a new login of the same user.
