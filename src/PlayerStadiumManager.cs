@@ -247,25 +247,45 @@ public partial class PlayerStadiumManager : MonoBehaviour
           player5.GetComponent<BoxCollider2D>().enabled = false;
 
 
-        // The new-week path does not read the saved names, locations, panels or caps.
+        // drill caps, read on both paths, so that the weekly reset's save keeps them
+        zone7aMilestoneCapPrefs = PlayerPrefs.GetInt("zone7aMilestoneCapPrefs", 1000);
+        zone7aMilestoneCap = zone7aMilestoneCapPrefs;
+
+        zone8aMilestoneCapPrefs = PlayerPrefs.GetInt("zone8aMilestoneCapPrefs", 1000);
+        zone8aMilestoneCap = zone8aMilestoneCapPrefs;
+
+        zone9aMilestoneCapPrefs = PlayerPrefs.GetInt("zone9aMilestoneCapPrefs", 1000);
+        zone9aMilestoneCap = zone9aMilestoneCapPrefs;
+
+        zone10aMilestoneCapPrefs = PlayerPrefs.GetInt("zone10aMilestoneCapPrefs", 1000);
+        zone10aMilestoneCap = zone10aMilestoneCapPrefs;
+
+
+        // Loops started by name can only be stopped by name. Start runs again on focus and on
+        // resume, so the last run's loops are stopped before either path starts them again.
+        StopCoroutine("multiThread1");
+        StopCoroutine("multiThread2");
+        StopCoroutine("multiThread3");
+        StopCoroutine("multiThread4");
+        StopCoroutine("multiThread5");
+
+
+        // The new-week path does not read the saved names, locations or panels.
         // refreshStadiumWeek sets the locker fields from the temp names and puts every player back
         // in the tray.
         if (newWeek == "true")
         {
-          refreshStadiumWeek();
-          // newWeek is cleared only after the reset returns. The save inside the reset therefore
-          // still writes "true".
+          // newWeek is cleared before the reset, so the save inside the reset writes "false".
           newWeek = "false";
+          refreshStadiumWeek();
         }
         else
         {
-          // Loops started by name can only be stopped by name. Start runs again on focus and on
-          // resume, and each run starts another set of these loops.
-          StartCoroutine("multiThread1", 0.001f);
-          StartCoroutine("multiThread2", 0.001f);
-          StartCoroutine("multiThread3", 0.001f);
-          StartCoroutine("multiThread4", 0.001f);
-          StartCoroutine("multiThread5", 0.001f);
+          StartCoroutine("multiThread1");
+          StartCoroutine("multiThread2");
+          StartCoroutine("multiThread3");
+          StartCoroutine("multiThread4");
+          StartCoroutine("multiThread5");
           
 
           // player names
@@ -366,20 +386,6 @@ public partial class PlayerStadiumManager : MonoBehaviour
           player5LocationPrefs = PlayerPrefs.GetString("player5LocationPrefs", "PanelPlayerTray");
           player5Location = player5LocationPrefs;
 
-
-
-          // drill caps
-          zone7aMilestoneCapPrefs = PlayerPrefs.GetInt("zone7aMilestoneCapPrefs", 1000);
-          zone7aMilestoneCap = zone7aMilestoneCapPrefs;
-
-          zone8aMilestoneCapPrefs = PlayerPrefs.GetInt("zone8aMilestoneCapPrefs", 1000);
-          zone8aMilestoneCap = zone8aMilestoneCapPrefs;
-
-          zone9aMilestoneCapPrefs = PlayerPrefs.GetInt("zone9aMilestoneCapPrefs", 1000);
-          zone9aMilestoneCap = zone9aMilestoneCapPrefs;
-
-          zone10aMilestoneCapPrefs = PlayerPrefs.GetInt("zone10aMilestoneCapPrefs", 1000);
-          zone10aMilestoneCap = zone10aMilestoneCapPrefs;
 
 
           // load images and sprites
@@ -574,11 +580,11 @@ public partial class PlayerStadiumManager : MonoBehaviour
         }
 
         // coroutines
-        StartCoroutine("multiThread1", 0.001f);
-        StartCoroutine("multiThread2", 0.001f);
-        StartCoroutine("multiThread3", 0.001f);
-        StartCoroutine("multiThread4", 0.001f);
-        StartCoroutine("multiThread5", 0.001f);
+        StartCoroutine("multiThread1");
+        StartCoroutine("multiThread2");
+        StartCoroutine("multiThread3");
+        StartCoroutine("multiThread4");
+        StartCoroutine("multiThread5");
     }
 
     /// <summary>
@@ -2398,7 +2404,7 @@ public partial class PlayerStadiumManager : MonoBehaviour
       
       if(focused == true){
         // Focus and resume can both fire on the same return, so Start may run twice within about
-        // 0.1 s. Each run starts another set of loops and schedules values_On again.
+        // 0.1 s. Each run restarts the loops and schedules values_On again.
         Invoke("Start", 0.05f);
       }
       

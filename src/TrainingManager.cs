@@ -342,7 +342,7 @@ public class TrainingManager : MonoBehaviour {
 
 		// All five loops start together, and each waits a different amount before its first pass,
 		// which spreads their work across frames.
-		StartCoroutine("valueUpdate1", 0.001f); StartCoroutine("valueUpdate2", 0.001f); StartCoroutine("valueUpdate3", 0.001f); StartCoroutine("valueUpdate4", 0.001f); StartCoroutine("valueUpdate5", 0.001f);
+		StartCoroutine("valueUpdate1"); StartCoroutine("valueUpdate2"); StartCoroutine("valueUpdate3"); StartCoroutine("valueUpdate4"); StartCoroutine("valueUpdate5");
 	}
 
 	//----------------------------------------------------------------------------------

@@ -21,11 +21,11 @@ public class UpgradeAddons : MonoBehaviour {
 
 
 	public void onClickUpgradePopcorn(){
-		// The level rises on every click. Reaching level n costs upgrade_prices[n-1], so level 2
-		// costs 300.
-		upgradeLVL_popcorn ++;
-		if (currency >= upgrade_prices[upgradeLVL_popcorn -1])
+		// The level rises only when paid for, up to the last price. Reaching level n costs
+		// upgrade_prices[n-1], so level 2 costs 300.
+		if (upgradeLVL_popcorn < upgrade_prices.Length && currency >= upgrade_prices[upgradeLVL_popcorn])
 		{
+			upgradeLVL_popcorn ++;
 			currency -= upgrade_prices[upgradeLVL_popcorn -1];
 			Debug.Log ("You have upgraded your popcorn stand to level " + upgradeLVL_popcorn);
 

@@ -290,30 +290,30 @@ public static float p5energyElapsed;
 		Invoke("toggleOffBuildZones", 0.5f); //you have to make this wait so the prefs can load first
 
 
+		// Saved room types for zones 7a to 10a are read at every stadium level, which all build
+		// in these four zones.
+		zone7aTypePrefs = PlayerPrefs.GetString("zone7aTypePrefs", "empty"); 
+		zone7aType = zone7aTypePrefs;
+
+		
+		zone8aTypePrefs = PlayerPrefs.GetString("zone8aTypePrefs", "empty"); 
+		zone8aType = zone8aTypePrefs;
+		
+		
+		zone9aTypePrefs = PlayerPrefs.GetString("zone9aTypePrefs", "empty"); 
+		zone9aType = zone9aTypePrefs;
+		
+		
+		zone10aTypePrefs = PlayerPrefs.GetString("zone10aTypePrefs", "empty"); 
+		zone10aType = zone10aTypePrefs;
+
+
 		// STADIUM LEVEL 1 only
 
 		if (stadiumLevel == 1)
 		{
 
 			maxGoldCardCapacity = 20000;
-
-
-			// Saved room types for zones 7a to 10a are read only at stadium level 1. At other
-			// levels these fields keep whatever they already held.
-			zone7aTypePrefs = PlayerPrefs.GetString("zone7aTypePrefs", "empty"); 
-			zone7aType = zone7aTypePrefs;
-
-			
-			zone8aTypePrefs = PlayerPrefs.GetString("zone8aTypePrefs", "empty"); 
-			zone8aType = zone8aTypePrefs;
-			
-			
-			zone9aTypePrefs = PlayerPrefs.GetString("zone9aTypePrefs", "empty"); 
-			zone9aType = zone9aTypePrefs;
-			
-			
-			zone10aTypePrefs = PlayerPrefs.GetString("zone10aTypePrefs", "empty"); 
-			zone10aType = zone10aTypePrefs;
 		}
 
 		// STADIUM LEVEL 2
@@ -867,7 +867,8 @@ public void scoreboardItemSelected()
 	// player clicked the build button in a zone START
 public void zone7aBuildButton()
 {
-
+	// A bubble tapped after its selection was built (they stay up 0.3 s) builds nothing.
+	if (currentlyOnPurchase == "none") return;
 
 	// char room selection
 	zone7aType = currentlyOnPurchase;
@@ -923,7 +924,9 @@ public void zone7aBuildButton()
 		PlayerPrefs.SetInt("currentDiamondCardPrefs", currentDiamondCardQuantity);
 		PlayerPrefs.Save();
 		BackupProfileData.backup(null);
-	// The bubbles are hidden 0.3 s after a build.
+	// The selection is spent and the vacancy rechecked; the bubbles are hidden 0.3 s after a build.
+	currentlyOnPurchase = "none";
+	checkZoneVacancy();
 	Invoke("toggleOffBuildZones", 0.3f);
 	
 }
@@ -932,7 +935,7 @@ public void zone7aBuildButton()
 
 public void zone8aBuildButton()
 {
-
+	if (currentlyOnPurchase == "none") return;
 
 	// char room selection
 	zone8aType = currentlyOnPurchase;
@@ -986,6 +989,8 @@ public void zone8aBuildButton()
 		PlayerPrefs.SetInt("currentDiamondCardPrefs", currentDiamondCardQuantity);
 		PlayerPrefs.Save();
 		BackupProfileData.backup(null);
+	currentlyOnPurchase = "none";
+	checkZoneVacancy();
 	Invoke("toggleOffBuildZones", 0.3f);
 	
 }
@@ -995,7 +1000,7 @@ public void zone8aBuildButton()
 
 public void zone9aBuildButton()
 {
-
+	if (currentlyOnPurchase == "none") return;
 
 	// char room selection
 	zone9aType = currentlyOnPurchase;
@@ -1049,6 +1054,8 @@ public void zone9aBuildButton()
 		PlayerPrefs.SetInt("currentDiamondCardPrefs", currentDiamondCardQuantity);
 		PlayerPrefs.Save();
 		BackupProfileData.backup(null);
+	currentlyOnPurchase = "none";
+	checkZoneVacancy();
 	Invoke("toggleOffBuildZones", 0.3f);
 	
 }
@@ -1058,7 +1065,7 @@ public void zone9aBuildButton()
 
 public void zone10aBuildButton()
 {
-
+	if (currentlyOnPurchase == "none") return;
 
 	// char room selection
 	zone10aType = currentlyOnPurchase;
@@ -1112,6 +1119,8 @@ public void zone10aBuildButton()
 		PlayerPrefs.SetInt("currentDiamondCardPrefs", currentDiamondCardQuantity);
 		PlayerPrefs.Save();
 		BackupProfileData.backup(null);
+	currentlyOnPurchase = "none";
+	checkZoneVacancy();
 	Invoke("toggleOffBuildZones", 0.3f);
 }
 
@@ -1119,32 +1128,32 @@ public void zone10aBuildButton()
 
 
 
-	// BUILD ZONE BUBBLES toggle
+	// BUILD ZONE BUBBLES toggle: a bubble only over a zone with no room
 	public void toggleBuildZones()
 	{
 
 		if(stadiumLevel == 1)
 		{
-			Zone7aBuild.SetActive(true);
-			Zone8aBuild.SetActive(true);
-			Zone9aBuild.SetActive(true);
-			Zone10aBuild.SetActive(true);
+			Zone7aBuild.SetActive(zone7aFull == 0);
+			Zone8aBuild.SetActive(zone8aFull == 0);
+			Zone9aBuild.SetActive(zone9aFull == 0);
+			Zone10aBuild.SetActive(zone10aFull == 0);
 		}
 
 		else if (stadiumLevel == 2)
 		{
-			Zone7aBuild.SetActive(true);
-			Zone8aBuild.SetActive(true);
-			Zone9aBuild.SetActive(true);
-			Zone10aBuild.SetActive(true);
+			Zone7aBuild.SetActive(zone7aFull == 0);
+			Zone8aBuild.SetActive(zone8aFull == 0);
+			Zone9aBuild.SetActive(zone9aFull == 0);
+			Zone10aBuild.SetActive(zone10aFull == 0);
 		}
 
 		else if (stadiumLevel == 3)
 		{
-			Zone7aBuild.SetActive(true);
-			Zone8aBuild.SetActive(true);
-			Zone9aBuild.SetActive(true);
-			Zone10aBuild.SetActive(true);
+			Zone7aBuild.SetActive(zone7aFull == 0);
+			Zone8aBuild.SetActive(zone8aFull == 0);
+			Zone9aBuild.SetActive(zone9aFull == 0);
+			Zone10aBuild.SetActive(zone10aFull == 0);
 		}
 
 		else 
@@ -1267,8 +1276,7 @@ public class ZoomManager : MonoBehaviour {
 
 	void Start () {
 
-		// The value passed here is not a parameter of countReset.
-		StartCoroutine("countReset", .001f);
+		StartCoroutine("countReset");
 		
 	}
 

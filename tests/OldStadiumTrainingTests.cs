@@ -187,6 +187,19 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal("Images/" + Joe, board.playerWorld7a.GetComponent<Image>().overrideSprite.name);
     }
 
+    // Fault: a new week in a fresh process saved its unread, zero drill caps over the saved ones.
+    [Fact]
+    public void TheWeeklyResetKeepsTheSavedDrillCaps()
+    {
+        PlayerPrefs.SetString("locker1NamePrefs", Joe);
+        PlayerPrefs.SetInt("zone7aMilestoneCapPrefs", 60);
+        BuildStadium();
+        Frames(1);
+
+        Assert.Equal("PanelPlayerTray", PlayerPrefs.GetString("player1LocationPrefs"));   // the reset's save
+        Assert.Equal(60, PlayerPrefs.GetInt("zone7aMilestoneCapPrefs"));
+    }
+
     // ---- J23 ----
 
     [Fact]

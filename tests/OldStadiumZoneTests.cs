@@ -166,6 +166,49 @@ public class OldStadiumZoneTests : GameTest
         Assert.Equal("4000", s.zm.currencyText.text);
     }
 
+    // Fault: occupied zones offered a build bubble, and a fourth room built in the session left
+    // the stadium counted as having space.
+    [Fact]
+    public void J28_OnlyEmptyZonesOfferABuild_AndTheFourthRoomFillsTheStadium()
+    {
+        foreach (string zone in new[] { "7a", "8a", "9a" }) PlayerPrefs.SetString("zone" + zone + "TypePrefs", "ryTrain1");
+        PlayerPrefs.SetInt("currentGoldCardPrefs", 20000);
+        Stadium s = BuildStadium();
+        GameObject xpButton = Btn("xpRoom", s.root, s.zm.xpTrainingSelected);
+        On(s.zm.Zone10aBuild, s.zm.zone10aBuildButton);
+        s.root.SetActive(true);
+        Frames(20);
+
+        EngineHost.Click(xpButton);
+        Frames(1);
+        Assert.False(s.zm.Zone7aBuild.activeSelf || s.zm.Zone8aBuild.activeSelf || s.zm.Zone9aBuild.activeSelf);
+        Assert.True(s.zm.Zone10aBuild.activeSelf);
+        EngineHost.Click(s.zm.Zone10aBuild);
+        Frames(10);
+        Assert.Equal("10000", s.zm.currencyText.text);
+
+        // Every zone has a room now: the next pick builds nothing and leaves the stadium's buttons.
+        EngineHost.Click(xpButton);
+        Frames(1);
+        Assert.False(s.zm.Zone10aBuild.activeSelf);
+        Assert.True(s.zm.BuildButton.activeSelf && s.zm.DraftButton.activeSelf);
+    }
+
+    // Fault: above stadium level 1 the saved rooms were not read, so the next save wiped them.
+    [Fact]
+    public void J28_AtStadiumLevel2TheSavedRoomsReturnAndStaySaved()
+    {
+        PlayerPrefs.SetInt("stadiumLevelPrefs", 2);
+        PlayerPrefs.SetString("zone7aTypePrefs", "xpTrain1");
+        Stadium s = BuildStadium();
+        s.root.SetActive(true);
+        Frames(20);
+        Assert.True(s.buildings.Zone7axpTrain1.activeSelf);
+
+        EngineHost.ApplicationPause(true);
+        Assert.Equal("xpTrain1", PlayerPrefs.GetString("zone7aTypePrefs"));
+    }
+
     // ---- J30 legacy camera ----
 
     private class Cam
@@ -438,5 +481,43 @@ public class OldStadiumZoneTests : GameTest
         Assert.Equal(700, currency.GetValue(addons));
         EngineHost.Run(2.01f);
         Assert.Equal(704, currency.GetValue(addons));
+    }
+
+    private static UpgradeAddons PopcornStand(int currency)
+    {
+        GameObject root = Make("UI", null, false);
+        Make("System", root).AddComponent<BuildAddons>().master_currency = currency;
+        UpgradeAddons addons = Add<UpgradeAddons>("Addons", root);
+        root.SetActive(true);
+        Frames(1);
+        return addons;
+    }
+
+    private static int Currency(UpgradeAddons addons)
+    {
+        return (int)typeof(UpgradeAddons).GetField("currency", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(addons);
+    }
+
+    // Fault: a click with too little currency still raised the level, so the stand earned more unpaid.
+    [Fact]
+    public void J33_PopcornLevelRisesOnlyWhenPaid()
+    {
+        UpgradeAddons addons = PopcornStand(500);
+        GameObject popcorn = Btn("Popcorn", null, addons.onClickUpgradePopcorn);
+        EngineHost.Click(popcorn);                  // level 2 for 300
+        EngineHost.Click(popcorn);                  // level 3 costs 700: refused
+        Assert.Equal(200, Currency(addons));
+        EngineHost.Run(2.01f);
+        Assert.Equal(204, Currency(addons));       // still level 2's 2 a second
+    }
+
+    // Fault: the click past the last of the twelve prices read beyond the price table.
+    [Fact]
+    public void J33_PopcornStopsAtTheTopLevel()
+    {
+        UpgradeAddons addons = PopcornStand(1000000);
+        GameObject popcorn = Btn("Popcorn", null, addons.onClickUpgradePopcorn);
+        for (int i = 0; i < 12; i++) EngineHost.Click(popcorn);
+        Assert.Equal(1000000 - 698400, Currency(addons));   // levels 2 to 12 bought
     }
 }
