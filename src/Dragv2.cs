@@ -22,10 +22,10 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
     public string currentObjectName;
     public string panelObjectName;
     /// <summary>
-    /// Shared by every card. It is set while a card's trigger overlaps any collider and cleared
-    /// after each drop, so it is only reliable for the card being dragged.
+    /// Each card's own flag. It is set while this card's trigger overlaps any collider and cleared
+    /// after each drop, so cards resting on panels do not set it for the card being dragged.
     /// </summary>
-    public static bool objColliding;
+    public bool objColliding;
     public GameObject canvas;
     public GameObject soundEffect;
     /// <summary>
@@ -82,8 +82,11 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
         // Set before the hold check, so a tap that is too short still counts as a drag for
         // playerTapInfo until endDragDrop clears it.
         playerTapInfo.playerDragged = true;
-        // If the hold is not yet long enough, nothing is recorded. The card does not move, and
-        // currentObjectName keeps whatever the last real drag stored.
+        // Remembered even for a hold that is too short, so a drop on nothing puts the card back
+        // where it is. OnDrop on another card may overwrite it.
+        parentToReturnTo = this.transform.parent;
+        // If the hold is not yet long enough, nothing else is recorded. The card does not move,
+        // and currentObjectName keeps whatever the last real drag stored.
         if (dragReady == 1)
         {
             // The tray's layout group would snap the card back into its row every rebuild, so it
@@ -97,9 +100,6 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
             // a (20,10) offset.
             posX = Input.mousePosition.x - dist.x;
             posY = Input.mousePosition.y - dist.y;
-            // Remembered so a drop on nothing can put the card back. OnDrop on another card may
-            // overwrite it.
-            parentToReturnTo = this.transform.parent;
             // The sprite is shown only while dragging. endDragDrop hides it again.
             GetComponent<SpriteRenderer>().enabled = true;
             // This name drives the branch taken in OnEndDrag.
@@ -1185,7 +1185,7 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
         panelObjectName = panelObjectName.Substring(0, panelObjectName.Length - 28);
         // Any overlapped collider sets this, whether or not it is a known panel. OnEndDrag's name
         // checks sort that out.
-        Dragv2.objColliding = true;
+        objColliding = true;
         
 
     }
@@ -1217,7 +1217,7 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
         // straight away.
         GetComponent<LayoutElement>().enabled = false;
         GetComponent<LayoutElement>().enabled = true;
-        Dragv2.objColliding = false;
+        objColliding = false;
         // Deactivating and reactivating runs OnDisable/OnEnable and restarts the card's components
         // under its new parent.
         this.transform.gameObject.SetActive(false);

@@ -122,7 +122,7 @@ public class PanCamera : MonoBehaviour
         transform.position = new Vector3(-8.8f, -6, 65f);
         lockerButton.SetActive(false);
         buildButton.SetActive(false);
-        StartCoroutine("text7aDelay", 0.01f);
+        StartCoroutine("text7aDelay");
         ZoneTexts.SetActive(true);
     }
 
@@ -134,7 +134,7 @@ public class PanCamera : MonoBehaviour
         transform.position = new Vector3(8.8f, -6, 65f);
         lockerButton.SetActive(false);
         buildButton.SetActive(false);
-        StartCoroutine("text8aDelay", 0.01f);
+        StartCoroutine("text8aDelay");
         ZoneTexts.SetActive(true);
     }
 
@@ -146,7 +146,7 @@ public class PanCamera : MonoBehaviour
         transform.position = new Vector3(-11.4f, -6, 65f);
         lockerButton.SetActive(false);
         buildButton.SetActive(false);
-        StartCoroutine("text9aDelay", 0.01f);
+        StartCoroutine("text9aDelay");
         ZoneTexts.SetActive(true);
     }
 
@@ -158,15 +158,17 @@ public class PanCamera : MonoBehaviour
         transform.position = new Vector3(11.4f, -6, 65f);
         lockerButton.SetActive(false);
         buildButton.SetActive(false);
-        StartCoroutine("text10aDelay", 0.01f);
+        StartCoroutine("text10aDelay");
         ZoneTexts.SetActive(true);
     }
 
     /// <summary>
-    /// Restores the default view and hides every zone label, whichever zone was open.
+    /// Restores the default view and hides every zone label, whichever zone was open, including
+    /// a label still waiting to appear.
     /// </summary>
     public void zoomCancel()
     {
+        StopAllCoroutines();
         CameraFOV.Pinch_On = true;
         CamPan = true;
         newFov = 21;

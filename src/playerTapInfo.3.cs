@@ -772,8 +772,11 @@ public partial class playerTapInfo : MonoBehaviour,IPointerClickHandler
     /// </summary>
     public void playerTimeDisplay()
     {
-        // This check comes first, so zero and negative times both show "0 Minutes" and never a
-        // negative count.
+        // Whole minutes, so a fraction such as 59.5 or 60.5 falls in a branch below; the field
+        // keeps its fraction for the diamond finish.
+        float timeLeft = (int)this.timeLeft;
+        // This check comes first, so times under a minute and negative times show "0 Minutes" and
+        // never a negative count.
         if (timeLeft <= 0)
         {
             TimeRemainText.text = "0 Minutes";

@@ -2035,7 +2035,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             }
             else
             {
-                playerTapEnergy.p2EnergyOn = 0;
+                // A code no branch lists leaves the grey card on and sets slot 2's energy flag.
+                playerTapEnergy.p2EnergyOn = 1;
             }
         }
         // Slot 3's block keeps the same codes but uses milestonePercent as the grey test for
@@ -5015,12 +5016,11 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
                     }
                 }
             }
-
-
-        }
-        else
-        {
-            playerTapEnergy.p5EnergyOn = 1;
+            else
+            {
+                // A code no branch lists leaves the grey card on and sets slot 5's energy flag.
+                playerTapEnergy.p5EnergyOn = 1;
+            }
         }
     }
 }

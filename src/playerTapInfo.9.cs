@@ -295,7 +295,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
         GreyCostText.text = string.Empty;
         greycard.SetActive(true);
         greyOn = true;
-        StartCoroutine("greyOnReset", 0.001f);
+        StartCoroutine("greyOnReset");
         TimeRemainText.text = "0 minutes";
         diamondcost = 0;
     }

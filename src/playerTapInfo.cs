@@ -174,7 +174,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler {
 
         // Starts the half-second refresh loop by name so the string-based StopCoroutine calls can
         // find it. The loop keeps running until closePlayerScreen stops it.
-        StartCoroutine("screenUpdate", .001f);
+        StartCoroutine("screenUpdate");
     }
 
     public void closePlayerScreen() {

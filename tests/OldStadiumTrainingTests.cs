@@ -117,6 +117,7 @@ public class OldStadiumTrainingTests : GameTest
     {
         GameObject panel = Make(name, root);
         panel.AddComponent<BoxCollider2D>();
+        panel.AddComponent<HorizontalLayoutGroup>();        // lines up the card dropped on it
         return panel;
     }
 
@@ -215,6 +216,41 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(0f, TrainingManager.zone7aTime2);
         Assert.Equal(0, TrainingManager.player2RecepValue);
         Assert.Equal(1111, TrainingManager.player2DisplayIndx);
+    }
+
+    // Fault: the drop read one flag shared by all cards, so a card resting on the tray made a drop
+    // on nothing count as a drop on a panel, and Joe's zone was marked empty under him.
+    [Fact]
+    public void J23_ADropOnNothingLeavesThePlayerWhereHeWas()
+    {
+        SavedBoard(joeAt: "PlayerPanel7a");
+        BuildStadium();
+        EngineHost.Run(2f);
+        GameObject tray = board.worldHex1.transform.parent.gameObject;
+        EngineHost.SendMessage(cards[2], "OnTriggerStay2D", tray.GetComponent<BoxCollider2D>());   // Ann rests on the tray
+
+        var at = new Vector2(640, 360);
+        EngineHost.SetMouse(at, true);
+        Frames(4);
+        EngineHost.Drag(cards[1], at, at + new Vector2(300, 0));
+
+        Assert.Equal("PlayerPanel7a", PlayerStadiumManager.player1Location);
+        Assert.Equal("full", PlayerStadiumManager.panel7aPlayer);
+        Assert.Same(board.Panel7a.transform, cards[1].transform.parent);
+    }
+
+    // Fault: a drag shorter than the hold kept no return parent, so the card went to the scene root.
+    [Fact]
+    public void J23_AShortDragPutsTheCardBack()
+    {
+        SavedBoard();
+        BuildStadium();
+        EngineHost.Run(2f);
+
+        var at = new Vector2(640, 360);
+        EngineHost.Drag(cards[1], at, at + new Vector2(0, 40));
+
+        Assert.Same(board.worldHex1.transform, cards[1].transform.parent);
     }
 
     [Theory]
@@ -342,6 +378,33 @@ public class OldStadiumTrainingTests : GameTest
         Assert.False(Ui("playerLockerScreen").activeSelf);
         Assert.Equal(0f, playerTapEnergy.recoveryTimeLeft);
         Assert.Equal("", Ui("energyText").GetComponent<Text>().text);
+    }
+
+    // Fault: every card's refresh set slot 5's energy flag, so slot 5's panel opened saying
+    // "FINISH TRAINING:" before his training was started.
+    [Fact]
+    public void J26_OtherCardsLeaveSlotFivesTrainingLabel()
+    {
+        const string Cal = "Cal_Stone_0000000005";
+        SavedBoard();
+        PlayerPrefs.SetString("locker5NamePrefs", Cal);
+        PlayerPrefs.SetString("playerLock5NamePrefs", Cal);
+        PlayerPrefs.SetString("player5LocationPrefs", "PlayerPanel7a");
+        PlayerPrefs.SetString("player7aNamePrefs", Cal);
+        PlayerPrefs.SetString("panel7aPlayerPrefs", "full");
+        BuildStadium();
+        EngineHost.Run(2f);
+
+        EngineHost.Click(cards[5]);
+        EngineHost.Run(0.6f);
+        Assert.Equal("START TRAINING:", Ui("FinishText").GetComponent<Text>().text);
+        EngineHost.Click(Ui("closeButton"));
+        EngineHost.Click(cards[1]);                          // Joe, in the tray
+        EngineHost.Run(0.6f);
+        EngineHost.Click(Ui("closeButton"));
+
+        EngineHost.Click(cards[5]);
+        Assert.Equal("START TRAINING:", Ui("FinishText").GetComponent<Text>().text);
     }
 
     // ---- J27 ----
