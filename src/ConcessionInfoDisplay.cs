@@ -28,7 +28,7 @@ public class ConcessionInfoDisplay : MonoBehaviour {
         // Stopping by name before restarting keeps repeated enables from running two refresh
         // loops.
         StopCoroutine("updateCoroutine");
-        StartCoroutine(updateCoroutine());
+        StartCoroutine("updateCoroutine");
     }
 
     IEnumerator updateCoroutine()

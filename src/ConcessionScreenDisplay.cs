@@ -71,7 +71,7 @@ public class ConcessionScreenDisplay : MonoBehaviour {
 
         // Stops the loop from an earlier player before this one's starts.
         StopCoroutine("updateCoroutine");
-        StartCoroutine(updateCoroutine());
+        StartCoroutine("updateCoroutine");
 
     }
 

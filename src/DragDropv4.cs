@@ -145,7 +145,7 @@ public class DragDropv4 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDr
         bool placed = false;
 		// A drop onto the zone the hex came from is skipped. The placement only counts if the
 		// container accepts the player.
-		if (collidingGameObj != null && collidingGameObj != parentToReturnTo)
+		if (collidingGameObj != null && collidingGameObj != snapBackParent)
 		{
 			Debug.Log(collidingGameObj.name + " colliding!!");
 			IPlayerContainer container = collidingGameObj.GetComponent<IPlayerContainer>();

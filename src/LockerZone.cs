@@ -57,8 +57,8 @@ public class LockerZone : MonoBehaviour, IPlayerContainer {
         }
         //on resume
         else if (!paused) {
-            // Awake is run again on resume, which replaces the container with an empty one.
-            Invoke("Awake", 0.1f);
+            // Only the name is read again on resume; the container, its players and the timer stay.
+            Invoke("pullFromPrefs", 0.1f);
         }
     }
 
@@ -67,7 +67,7 @@ public class LockerZone : MonoBehaviour, IPlayerContainer {
         focused = hasFocus;
         //on enter, reload
         if (focused) {
-            Invoke("Awake", 0.05f);
+            Invoke("pullFromPrefs", 0.05f);
         }
         //on exit
         else if (!focused) {

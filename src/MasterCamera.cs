@@ -65,13 +65,13 @@ public class MasterCamera : MonoBehaviour
             // when dragging is active
             if (Input.mousePosition.x > currentScreenWidth - boundary)
             {
-                transform.position = new Vector3(transform.position.x + edgeSpeed, 0, -3000);
+                transform.position = new Vector3(Mathf.Clamp(transform.position.x + edgeSpeed, -1000, 1000), transform.position.y, -3000);
                 selectedCamera.fieldOfView = Mathf.Clamp(selectedCamera.fieldOfView += 0.1f, 2, 30);
             }
 
             if (Input.mousePosition.x < boundary)
             {
-                transform.position = new Vector3(transform.position.x - edgeSpeed, 0, -3000);
+                transform.position = new Vector3(Mathf.Clamp(transform.position.x - edgeSpeed, -1000, 1000), transform.position.y, -3000);
                 selectedCamera.fieldOfView = Mathf.Clamp(selectedCamera.fieldOfView += 0.1f, 2, 30);
             }
 
@@ -146,13 +146,13 @@ public class MasterCamera : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets slideUpReady true every half second. A turnOnDragging clear is therefore undone within
-    /// 0.5 s.
+    /// Sets slideUpReady true every half second while not in dragging mode, so a turnOnDragging
+    /// clear holds until turnOffDragging.
     /// </summary>
     IEnumerator delaySlideUp() {
         yield return new WaitForSeconds(0.5f);
         while(true) {
-            slideUpReady = true;
+            if (!currentlyDragging) slideUpReady = true;
             yield return new WaitForSeconds(0.5f);
         }
         

@@ -232,6 +232,7 @@ public class ShopLogicv2 : MonoBehaviour
         else
         {
             Debug.Log("Not Enough Cards");
+            TurnOffBuildButtons();
         }
         //Reset Onpurchace Variables
         onPurchaseCost = 0;

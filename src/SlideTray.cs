@@ -233,8 +233,12 @@ public class SlideTray : MonoBehaviour
     IEnumerator ButtonManager(string info, string id)
     {
 
+        StopCoroutine("checkCollectable");
         upgradeButton.SetActive(false);
+        inactiveUpgradeButton.SetActive(false);
         collectButton.SetActive(false);
+        ActiveButton.SetActive(false);
+        InActiveButton.SetActive(false);
         infoButton.SetActive(false);
         infoConcessionButton.SetActive(false);
         stadiumInfoButton.SetActive(false);

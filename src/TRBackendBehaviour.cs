@@ -13,7 +13,8 @@ public class TRBackendBehaviour : ITRBackendBehaviour
     private SmartFox sfs;
     private TrainingRoom trainingRoom;
     /// <summary>
-    /// Remembers the last player a request was sent for, so replies can be matched by id.
+    /// Remembers the player a request was sent for until the stop reply comes, so replies can be
+    /// matched by id and another room's replies for the same player are not taken.
     /// </summary>
     private PlayerData player; // clunky but better? bleh
     private string scoreType;
@@ -72,6 +73,7 @@ public class TRBackendBehaviour : ITRBackendBehaviour
         int modlvl = rtn.GetInt("modlvl");
         Debug.Log("player new mod lvl:  " + modlvl);
         trainingRoom.stopTraining(modlvl, player);
+        player = null;
     }
 
     private void OnExtensionResponse(BaseEvent evt)

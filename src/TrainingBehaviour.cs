@@ -102,8 +102,8 @@ public class TrainingBehaviour
             }
         }
 
-        // This check reads level 1 of the table whatever roomLevelSetter is.
-        if (targetValueSetter == trainingMatrix[0, 1, 5])
+        // A target at the sixth milestone of this room level costs nothing.
+        if (targetValueSetter == trainingMatrix[roomLevelSetter - 1, 1, 5])
         {
             Debug.Log("this fired");
             costReturnVariable = 0;

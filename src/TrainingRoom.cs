@@ -44,7 +44,7 @@ public class TrainingRoom : MonoBehaviour, IPlayerContainer
     /// </summary>
     public int getTrainingDiamondCost()
     {
-        if (playerContainer.getPlayerData() != null)
+        if (playerContainer.getPlayerData() != null && nextMilestone != null)
         {
             int? time = nextMilestone - timer.time;
             return (int)Math.Ceiling((double)time / 5);

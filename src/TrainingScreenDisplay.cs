@@ -224,13 +224,13 @@ public class TrainingScreenDisplay : MonoBehaviour {
     }
 
     //will return the next point vaule they will get the next time
-    //this method asumes that the player actually has a next level
-    //it will break if this is not true 
+    //a player at the top level has no next level, so it returns 0
     private double nextPointsPer()
     {
         int currentlvl = player.getModlvl(trainingRoom.getScoreType());
         currentlvl += 1;
         Debug.Log(currentlvl);
+        if (currentlvl >= trainingRoom.getTrainingMatrix().GetLength(2)) return 0;
         return trainingRoom.getTrainingMatrix()[0, 1, currentlvl];
     }
 

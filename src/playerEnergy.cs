@@ -73,6 +73,7 @@ public class PlayerEnergy {
   {
     if(Amount>0){
       Amount -= 1;
+      updateOverlay();
       Debug.Log("----------------------------------- energy down: " + Amount + " was >= " + maxEnergy);
     }
   }

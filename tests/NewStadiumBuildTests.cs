@@ -79,8 +79,8 @@ public class NewStadiumBuildTests : GameTest
     }
 
     /// <summary>Level 1 (from the start scene's StadiumLevel, next level 2): lockers Zone1z/2z,
-    /// concessions Zone7b/8b, room zones Zone7a/8a, three players, camera, wallet, shop, factory.</summary>
-    protected static Stadium Build()
+    /// concessions Zone7b/8b, room zones Zone7a/8a, three players (or `count`), camera, wallet, shop, factory.</summary>
+    protected static Stadium Build(int count = 3)
     {
         // The kept wrapper (J7) already exists here; if it does not, the PrefsXWrapper the factory adds
         // to itself marks the factory's root DontDestroyOnLoad and the stadium outlives a scene switch.
@@ -105,8 +105,8 @@ public class NewStadiumBuildTests : GameTest
         Wire(s.blanket);
 
         GameObject players = Make("Players", s.root);
-        s.players = new GameObject[3];
-        for (int i = 0; i < 3; i++)
+        s.players = new GameObject[count];
+        for (int i = 0; i < count; i++)
         {
             GameObject p = s.players[i] = Make("Player" + (i + 1), players);
             GameObject overlay = Make("Overlay", p);
@@ -388,6 +388,21 @@ public class NewStadiumBuildTests : GameTest
         Assert.Equal("500", training.cardCostText.text);
     }
 
+    // Fault: regaining focus re-ran the locker's Awake, which emptied its container.
+    [Fact]
+    public void LockerKeepsItsPlayersAcrossAFocusChange()
+    {
+        for (int i = 1; i <= 6; i++) SavedPlayer(i, "P" + i, "zone1z");
+        SavedPlayer(7, "Gus", "Zone7b");
+        Stadium s = Build(7);
+        EngineHost.ApplicationFocus(false);
+        EngineHost.ApplicationFocus(true);
+        EngineHost.Run(0.2f);
+
+        DragPlayer(s.P(7), s.panel["Zone1z"]); // the level 1 locker holds six
+        Assert.Same(s.panel["Zone7b"], Parent(s.P(7)));
+    }
+
     // ---- TrainingRoom faults ----
 
     [Theory]
@@ -413,6 +428,27 @@ public class NewStadiumBuildTests : GameTest
         Assert.Equal(0, PlayerPrefs.GetInt("zone7acurrentlyTraining"));
         Assert.Equal(0, PlayerPrefs.GetInt("zone7atime"));
         Assert.Equal("Zone1z", PlayerPrefs.GetString("Player1LocationPrefs"));
+    }
+
+    // Fault: a room that once sent a request for a player took that player's later replies meant
+    // for another room.
+    [Fact]
+    public void StartReplyForAPlayerGoesOnlyToTheRoomThatAsked()
+    {
+        LogIn("seed-user-1");
+        PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
+        PlayerPrefs.SetString("zone8aRoomTypePrefs", "RuYd");
+        SavedPlayer(1, "Ann", "zone7a");
+        Stadium s = Build();
+        TrainingRoom first = s.panel["Zone7a"].GetComponent<TrainingRoom>(), second = s.panel["Zone8a"].GetComponent<TrainingRoom>();
+
+        DragPlayer(s.P(1), s.panel["Zone8a"]); // the first room sends its halt for the leaving player
+        ConnectionManagerUtility.getSmartFoxConnection().ProcessEvents();
+        Assert.True(second.tryStartTraining());
+        ConnectionManagerUtility.getSmartFoxConnection().ProcessEvents();
+
+        Assert.True(second.currentlyTraining);
+        Assert.False(first.currentlyTraining);
     }
 
     // ---- J19, J20, J21 ----

@@ -297,6 +297,38 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal(1, Sent("hltmod"));
     }
 
+    // Fault: the overlay's speed kept its start value while training drained the energy.
+    [Fact]
+    public void TrainingDrainSlowsTheOverlayByEnergyBand()
+    {
+        LogIn(Me);
+        PlayerPrefs.SetInt("player2Energy", 401);
+        Stadium((2, "zone7a"));
+        Frames(2);
+        PlayerMono player = GameObject.Find("zone7a/player2").GetComponent<PlayerMono>();
+        EngineHost.Click(player.gameObject);
+        EngineHost.Click(trainingScreen.goldButton);
+        EngineHost.Run(2 * 60 + 1, 1f);
+
+        Assert.Equal(399, player.energy.Amount);
+        Assert.Equal(0.8f, player.Overlay.speed);
+    }
+
+    // Fault: the popup read the points of a level past the top one and threw.
+    [Fact]
+    public void TrainingPopupShowsAPlayerAtTheTopLevelAsMaxedOut()
+    {
+        LogIn(Me);
+        PlayerPrefs.SetInt("player2ReceptionValuePrefs", 5);
+        Stadium((2, "zone7a"));
+        Frames(2);
+
+        EngineHost.Click(GameObject.Find("zone7a/player2"));
+        Frames(20);
+        Assert.Equal("Player is Maxed Out!", trainingScreen.topPlayerNameText.text);
+        Assert.Equal("+0 PTS", trainingScreen.trainingBarPlusText.text);
+    }
+
     // ---- J15: lockers ----
 
     [Fact]
@@ -378,6 +410,42 @@ public class NewStadiumPlayTests : GameTest
         EngineHost.Run(10 * 60, 1f);
         Assert.Equal(310, player.energy.Amount);
         Assert.Equal(1, EngineHost.AnimatorInteger(player.Overlay, "OverlayPlayerIndx"));
+    }
+
+    // Fault: each opening started another refresh loop that closing did not stop; a closed screen
+    // still read its player's stand after the player left it.
+    [Fact]
+    public void ConcessionScreenClosedStopsEveryRefreshLoop()
+    {
+        LogIn(Me);
+        Stadium((2, "zone7b"), (4, "zone8b"));
+        Frames(2);
+        PlayerMono second = GameObject.Find("zone8b/player4").GetComponent<PlayerMono>();
+        EngineHost.Click(GameObject.Find("zone7b/player2"));
+        EngineHost.Run(0.2f);
+        EngineHost.Click(second.gameObject);
+        EngineHost.Run(0.2f);
+
+        concessionScreen.turnOffDisplay();
+        Assert.True(locker.GetComponent<LockerZone>().placePlayer(second)); // dropped on the locker
+        EngineHost.Run(1f);
+        Assert.False(concessionScreen.concessionDisplay.activeSelf);
+    }
+
+    // Fault: the collect buttons of a concession stayed on the tray of the room chosen next.
+    [Fact]
+    public void TrayForARoomHidesTheConcessionCollectButtons()
+    {
+        LogIn(Me);
+        Stadium();
+        EngineHost.SendMessage(stands[0].transform.Find("trigger").gameObject, "OnMouseUp");
+        EngineHost.Run(0.6f);
+        Assert.True(tray.ActiveButton.activeSelf || tray.InActiveButton.activeSelf);
+
+        EngineHost.SendMessage(room.transform.Find("trigger").gameObject, "OnMouseUp");
+        EngineHost.Run(0.6f);
+        Assert.True(tray.infoButton.activeSelf);
+        Assert.False(tray.ActiveButton.activeSelf || tray.InActiveButton.activeSelf);
     }
 
     [Fact]
