@@ -64,7 +64,7 @@ public class ConcessionZone : MonoBehaviour, IPlayerContainer {
         StopCoroutine("goldProduction");
         StopCoroutine("slowUpdate");
         StartCoroutine("goldProduction");
-        StartCoroutine("slowUpdate", 1f);
+        StartCoroutine("slowUpdate");
         // Offline energy is charged one second later, after the player container has been created
         // here.
         Invoke("elapsedEnergyTimeDelay", 1);

@@ -48,7 +48,7 @@ public class MasterCamera : MonoBehaviour
 
         // Stops any running copy before starting, so only one delaySlideUp runs.
         StopCoroutine("delaySlideUp");
-        StartCoroutine("delaySlideUp", 0.1f);
+        StartCoroutine("delaySlideUp");
     }
 
     void Update()

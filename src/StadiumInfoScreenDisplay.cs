@@ -35,8 +35,7 @@ public class StadiumInfoScreenDisplay : MonoBehaviour {
         StadiumPicture();
 
         StopCoroutine("UiUpdate");
-        // UiUpdate takes no parameter, so the 0.001 passed here is not used.
-        StartCoroutine("UiUpdate", 0.001f);
+        StartCoroutine("UiUpdate");
     }
 
     /// <summary>

@@ -94,7 +94,7 @@ public class TimerMaster : MonoBehaviour
         StopCoroutine("zone14bTimer");
         StopCoroutine("zoneBConTimer");
         StopCoroutine("boolUpdate");
-        StartCoroutine("boolUpdate", 0.1f);
+        StartCoroutine("boolUpdate");
     }
 
     IEnumerator zoneBConTimer()
@@ -133,7 +133,7 @@ public class TimerMaster : MonoBehaviour
     public void startzoneBTimer()
     {
         // The string form of StartCoroutine is needed so stopzoneBTimer can stop it by name.
-        StartCoroutine("zoneBConTimer", 0.001f);
+        StartCoroutine("zoneBConTimer");
     }
 
     public void stopzoneBTimer()
@@ -417,7 +417,7 @@ public class TimerMaster : MonoBehaviour
             timerStoped10a = timerStoped10aPrefs;
 
             StopCoroutine("boolUpdate");
-            StartCoroutine("boolUpdate", 0.1f);
+            StartCoroutine("boolUpdate");
         }
     }
 
@@ -440,7 +440,7 @@ public class TimerMaster : MonoBehaviour
 
 
             StopCoroutine("boolUpdate");
-            StartCoroutine("boolUpdate", 0.1f);
+            StartCoroutine("boolUpdate");
         }
         else if (!focused)
         {

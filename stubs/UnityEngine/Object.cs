@@ -93,7 +93,14 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName, object value)
         {
             var method = EngineHost.FindMethod(GetType(), methodName);
-            object[] args = method.GetParameters().Length == 0 ? new object[0] : new[] { value };
+            // As in Unity, the number of values given must match the method's parameters; else
+            // nothing starts.
+            object[] args = value == null ? new object[0] : new[] { value };
+            if (method.GetParameters().Length != args.Length)
+            {
+                Debug.Log("Failed to call function " + methodName + " of class " + GetType().Name);
+                return null;
+            }
             return EngineHost.StartRoutine(this, (IEnumerator)method.Invoke(this, args), methodName);
         }
         public void StopCoroutine(IEnumerator routine) { EngineHost.StopRoutines(this, c => c.root == routine); }
