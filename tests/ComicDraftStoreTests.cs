@@ -86,13 +86,7 @@ public class ComicDraftStoreTests : GameTest
         Frames();
         Assert.Equal("DraftReadyUp", Scene());
 
-        RestartTheApp();
-        LogIn();
-
-        GameServer.GameServerStandIn server = GameServer.GameServerStandIn.Instance;
-        Assert.Equal("user-1", server.Requests[^1].Params.GetUtfString("usrId"));
-        Assert.False(server.Users.ContainsKey("user-2"));
-        Assert.Equal("Comic2", Scene());
+        RelaunchAndAssertTheSameUserReaches("Comic2");
     }
 
     // Fault: leaving the first comic midway left comicFirstTime "true", and the next launch logged in
@@ -104,13 +98,19 @@ public class ComicDraftStoreTests : GameTest
         Add<ComicMain>("ComicMain");
         Frames();
 
+        RelaunchAndAssertTheSameUserReaches("Comic");
+    }
+
+    // The app restarts and user-1 logs in again, with no new user made on the server.
+    private static void RelaunchAndAssertTheSameUserReaches(string scene)
+    {
         RestartTheApp();
         LogIn();
 
         GameServer.GameServerStandIn server = GameServer.GameServerStandIn.Instance;
         Assert.Equal("user-1", server.Requests[^1].Params.GetUtfString("usrId"));
         Assert.False(server.Users.ContainsKey("user-2"));
-        Assert.Equal("Comic", Scene());
+        Assert.Equal(scene, Scene());
     }
 
     [Fact]
