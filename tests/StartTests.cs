@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Start and connection: jobs J1-J7.</summary>
+/// <summary>Start and connection: login, lost connections, backups, reply routing and prefs.</summary>
 public class StartTests : GameTest
 {
     private ConnectionLoadingScript loader;
@@ -23,7 +23,7 @@ public class StartTests : GameTest
     private static GameServerStandIn Server { get { return GameServerStandIn.Instance; } }
 
     [Fact]
-    public void J1_NewUserConnectsLogsInLoadsProfileAndReachesComic()
+    public void NewUserConnectsLogsInLoadsProfileAndReachesComic()
     {
         Assert.Equal("Comic", RunConnectScene());
 
@@ -38,7 +38,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J1_AServerThatIsNotThisMachineIsNeverReached()
+    public void AServerThatIsNotThisMachineIsNeverReached()
     {
         Assert.Equal("", RunConnectScene("stadium.invalid"));
 
@@ -51,7 +51,7 @@ public class StartTests : GameTest
     [InlineData("true", "true", "Comic2")]
     [InlineData("false", "true", "Comic3")]
     [InlineData("false", "false", "Stadium v4")]
-    public void J1_AReturningUserIsRoutedByTheComicFlagsAndGetsTheirTeam(string comic2, string comic3, string scene)
+    public void AReturningUserIsRoutedByTheComicFlagsAndGetsTheirTeam(string comic2, string comic3, string scene)
     {
         PlayerPrefs.SetString("commId_prefs", "seed-user-1");
         PlayerPrefs.SetString("comicFirstTime", "false");
@@ -68,7 +68,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J1_ANewWeekClearsLastWeeksPlayerAndZonePrefs()
+    public void ANewWeekClearsLastWeeksPlayerAndZonePrefs()
     {
         PlayerPrefs.SetString("commId_prefs", "seed-user-1");
         PlayerPrefs.SetString("comicFirstTime", "false");
@@ -84,7 +84,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J2_TheUsersCommIdFromTheServerIsKept()
+    public void TheUsersCommIdFromTheServerIsKept()
     {
         RunConnectScene();
 
@@ -94,7 +94,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J3_ALostConnectionIsRebuiltThroughConnectScene()
+    public void ALostConnectionIsRebuiltThroughConnectScene()
     {
         RunConnectScene();
         SmartFox before = ConnectionManagerUtility.getSmartFoxConnection();
@@ -109,7 +109,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J3_NoConnectionAtStartGoesStraightToConnectScene()
+    public void NoConnectionAtStartGoesStraightToConnectScene()
     {
         Add<ConectionChecker>("Checker");
         Frames(2);
@@ -118,7 +118,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J4_LeavingTheGameSavesAndBacksUp()
+    public void LeavingTheGameSavesAndBacksUp()
     {
         RunConnectScene();
         Add<Disconnector>("Disconnector");
@@ -139,7 +139,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J5_GoldAndDiamondsAreBackedUpEvery30SecondsAndShownAtTheNextLogin()
+    public void GoldAndDiamondsAreBackedUpEvery30SecondsAndShownAtTheNextLogin()
     {
         RunConnectScene();
         PlayerPrefs.SetInt("currentGoldCardPrefs", 777);
@@ -166,7 +166,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J6_RepliesAreRoutedToTheDelegateRegisteredForTheirCommand()
+    public void RepliesAreRoutedToTheDelegateRegisteredForTheirCommand()
     {
         RunConnectScene();
         ResponseMapper mapper = Add<ResponseMapper>("Mapper");
@@ -190,7 +190,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J7_PrefsXWrapperIsOneInstanceKeptAcrossScenes()
+    public void PrefsXWrapperIsOneInstanceKeptAcrossScenes()
     {
         PrefsXWrapper prefs = PrefsXWrapper.Instance;
         prefs.SetBool("flag", true);
@@ -205,7 +205,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J7_PrefsXFacadeKeepsOneValueAKeyAcrossTypes()
+    public void PrefsXFacadeKeepsOneValueAKeyAcrossTypes()
     {
         IPrefsXWrapper prefs = new PrefsXFacade();
         prefs.SetInt("k", 3);
@@ -221,7 +221,7 @@ public class StartTests : GameTest
     }
 
     [Fact]
-    public void J7_NewWeekClearsOnlyTheWeeksKeysOfTheFirstPlayers()
+    public void NewWeekClearsOnlyTheWeeksKeysOfTheFirstPlayers()
     {
         PrefsXFacade prefs = new PrefsXFacade();
         prefs.SetFloat("player0Energy", 1f);
