@@ -70,7 +70,7 @@ public class ConnectionLoadingScript : MonoBehaviour
 
                 // Assign values from the UI elements
                 config.Host = defaultHost;
-                config.Port = Convert.ToInt32(defaultTcpPort);
+                config.Port = defaultTcpPort;
                 config.Zone = "PelvivelExtension";
 
                 // Attempt to connect
