@@ -132,10 +132,10 @@ public class ConnectionLoadingScript : MonoBehaviour
         if (cStdm != null) {
             StepList.text += " step 13";
             PlayerPrefs.SetInt("stadiumSlideLevel", cStdm.GetInt("level"));
-            StadiumLevel stand = StadiumLevel.Create("StadiumLevel", cStdm, true);
+            StadiumLevel stadiumLevel = StadiumLevel.Create("StadiumLevel", cStdm, true);
 
             if (nStdm != null) {
-                stand.loadNextStadiumFromSFSObj(nStdm);
+                stadiumLevel.loadNextStadiumFromSFSObj(nStdm);
                 StepList.text += " step 14";
             }
         }
