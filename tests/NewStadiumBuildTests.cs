@@ -13,7 +13,7 @@ using Xunit;
 
 /// <summary>
 /// New stadium: building it (ZoneFactory), the shop (ShopLogicv2), dragging and tapping players,
-/// the wallet, the camera and the offline time (J8-J12, J19-J21).
+/// the wallet, the camera and the offline time.
 /// </summary>
 public class NewStadiumBuildTests : GameTest
 {
@@ -82,7 +82,7 @@ public class NewStadiumBuildTests : GameTest
     /// concessions Zone7b/8b, room zones Zone7a/8a, three players (or `count`), camera, wallet, shop, factory.</summary>
     protected static Stadium Build(int count = 3)
     {
-        // The kept wrapper (J7) already exists here; if it does not, the PrefsXWrapper the factory adds
+        // The wrapper kept across scenes already exists here; if it does not, the PrefsXWrapper the factory adds
         // to itself marks the factory's root DontDestroyOnLoad and the stadium outlives a scene switch.
         PrefsXWrapper kept = PrefsXWrapper.Instance;
         if (GameObject.Find("StadiumLevel") == null)
@@ -206,10 +206,10 @@ public class NewStadiumBuildTests : GameTest
         EngineHost.SendMessage(player, "OnMouseUp");
     }
 
-    // ---- J8 ----
+    // ---- building, saving and reloading ----
 
     [Fact]
-    public void J8_FactoryBuildsTheSavedStadiumSavesOnLeavingAndReloads()
+    public void FactoryBuildsTheSavedStadiumSavesOnLeavingAndReloads()
     {
         PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
         PlayerPrefs.SetInt("zone7alevel", 1);
@@ -239,16 +239,16 @@ public class NewStadiumBuildTests : GameTest
         Assert.True(s.root == null);
         s = Build();
         Assert.Same(s.panel["Zone2z"], Parent(s.P(2)));
-        Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level); // fault 2
+        Assert.Equal(1, s.panel["Zone7a"].GetComponent<TrainingRoom>().level); // the room's saved level is restored
         EngineHost.Click(s.button["OpenShop"]); // the reloaded scene counts its one room once
         Assert.Equal("1/1", s.shop.recText.text);
         Assert.Equal(1, ZoneFactory.totalRoomsBuilt);
     }
 
-    // ---- J9, J10 ----
+    // ---- the shop ----
 
     [Fact]
-    public void J9_ScoreboardIsBoughtOnceTheWalletHoldsItsPrice()
+    public void ScoreboardIsBoughtOnceTheWalletHoldsItsPrice()
     {
         PlayerPrefs.SetInt("currentGoldCardPrefs", 4000);
         Stadium s = Build();
@@ -269,7 +269,7 @@ public class NewStadiumBuildTests : GameTest
     }
 
     [Fact]
-    public void J10_PickARoomThenAZoneBuildsItAndTheShopCountsIt()
+    public void PickARoomThenAZoneBuildsItAndTheShopCountsIt()
     {
         PlayerPrefs.SetInt("currentGoldCardPrefs", 5000);
         Stadium s = Build();
@@ -305,10 +305,10 @@ public class NewStadiumBuildTests : GameTest
         Assert.False(s.shop.lockedRedGO.activeSelf);
     }
 
-    // ---- J11, J12 ----
+    // ---- dragging and tapping players ----
 
     [Fact]
-    public void J11_DraggedPlayerMovesIntoAFreeRoomAndARefusedDropSnapsBack()
+    public void DraggedPlayerMovesIntoAFreeRoomAndARefusedDropSnapsBack()
     {
         PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
         SavedPlayer(1, "Ann", "zone1z");
@@ -350,7 +350,7 @@ public class NewStadiumBuildTests : GameTest
     }
 
     [Fact]
-    public void J12_TapOnAPlayerOpensTheScreenOfItsZone()
+    public void TapOnAPlayerOpensTheScreenOfItsZone()
     {
         PlayerPrefs.SetString("zone7aRoomTypePrefs", "Recpt");
         SavedPlayer(1, "Ann", "zone1z", 300);
@@ -451,10 +451,10 @@ public class NewStadiumBuildTests : GameTest
         Assert.False(first.currentlyTraining);
     }
 
-    // ---- J19, J20, J21 ----
+    // ---- wallet, camera and offline time ----
 
     [Fact]
-    public void J19_WalletShowsChecksChargesCapsAndBacksUp()
+    public void WalletShowsChecksChargesCapsAndBacksUp()
     {
         LogIn("seed-user-1");
         PlayerPrefs.SetInt("currentGoldCardPrefs", 39000);
@@ -489,7 +489,7 @@ public class NewStadiumBuildTests : GameTest
     }
 
     [Fact]
-    public void J20_CameraPansPinchesScrollsAtTheEdgeWhileDraggingAndZoomsOut()
+    public void CameraPansPinchesScrollsAtTheEdgeWhileDraggingAndZoomsOut()
     {
         Stadium s = Build();
         Transform cam = s.cam.transform;
@@ -520,7 +520,7 @@ public class NewStadiumBuildTests : GameTest
     }
 
     [Fact]
-    public void J21_MinutesAwayFillTheConcessionsAndLeavingStampsTheTime()
+    public void MinutesAwayFillTheConcessionsAndLeavingStampsTheTime()
     {
         double Minutes() { return (DateTime.Now.ToUniversalTime() - new DateTime(0).ToUniversalTime()).TotalMinutes; }
         PlayerPrefs.SetString("lastoffline", (Minutes() - 60.5).ToString());

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// New stadium play (J13-J18, J29): training, lockers, concessions, the slide tray, the stadium
+/// New stadium play: training, lockers, concessions, the slide tray, the stadium
 /// upgrade and the StadiumLoad shop, on the "Stadium v4" objects built the way the editor wires them,
 /// after the real login of the seed user (team-1001).
 /// </summary>
@@ -203,10 +203,10 @@ public class NewStadiumPlayTests : GameTest
 
     private static TeamPlayer ServerPlayer(string id) { return Server.GetUser(Me).Teams[0].Players.First(p => p.Id == id); }
 
-    // ---- J13-J14: training ----
+    // ---- training ----
 
     [Fact]
-    public void J13_GoldStartsTrainingAndTheMilestoneRaisesTheModLevel()
+    public void GoldStartsTrainingAndTheMilestoneRaisesTheModLevel()
     {
         LogIn(Me);
         Stadium((2, "zone7a")); // player2 = p302, a WR with no mod levels
@@ -247,7 +247,7 @@ public class NewStadiumPlayTests : GameTest
     }
 
     [Fact]
-    public void J13_GoldStartRefusedForLowEnergyOrTooLittleGold()
+    public void GoldStartRefusedForLowEnergyOrTooLittleGold()
     {
         LogIn(Me);
         PlayerPrefs.SetInt("player2Energy", 15); // the first milestone takes 20 minutes
@@ -272,7 +272,7 @@ public class NewStadiumPlayTests : GameTest
     }
 
     [Fact]
-    public void J14_DiamondsFinishTheRunningTraining()
+    public void DiamondsFinishTheRunningTraining()
     {
         LogIn(Me);
         Stadium((2, "zone7a"));
@@ -329,10 +329,10 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal("+0 PTS", trainingScreen.trainingBarPlusText.text);
     }
 
-    // ---- J15: lockers ----
+    // ---- lockers ----
 
     [Fact]
-    public void J15_LockerRestsAMinuteAtATimeAndDiamondsRefill()
+    public void LockerRestsAMinuteAtATimeAndDiamondsRefill()
     {
         Server.GetUser(Me).DiamondCards = 30;
         LogIn(Me);
@@ -365,10 +365,10 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal("--", lockerScreen.recoveryTimeLeft.text);
     }
 
-    // ---- J16-J17: concessions, slide tray, info screens ----
+    // ---- concessions, slide tray, info screens ----
 
     [Fact]
-    public void J16_ConcessionProducesWithOfflineCatchUpAndTheTrayCollects()
+    public void ConcessionProducesWithOfflineCatchUpAndTheTrayCollects()
     {
         LogIn(Me);
         double minutesNow = (DateTime.Now.ToUniversalTime() - new DateTime(0).ToUniversalTime()).TotalMinutes;
@@ -449,7 +449,7 @@ public class NewStadiumPlayTests : GameTest
     }
 
     [Fact]
-    public void J17_TrayOpensOnRoomsAndStadiumWithTheirInfoScreens()
+    public void TrayOpensOnRoomsAndStadiumWithTheirInfoScreens()
     {
         LogIn(Me);
         Stadium();
@@ -483,10 +483,10 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal("STORAGE CAPACITY: 32000/40000", info.CapacityText.text);
     }
 
-    // ---- J18: stadium upgrade ----
+    // ---- stadium upgrade ----
 
     [Fact]
-    public void J18_UpgradeChargesGoldRaisesTheLevelAndRebuilds()
+    public void UpgradeChargesGoldRaisesTheLevelAndRebuilds()
     {
         LogIn(Me);
         Stadium();
@@ -559,10 +559,10 @@ public class NewStadiumPlayTests : GameTest
         Assert.Equal(280, player.energy.Amount);
     }
 
-    // ---- J29: the StadiumLoad shop ----
+    // ---- the StadiumLoad shop ----
 
     [Fact]
-    public void J29_ShopLogicBuildsThroughStadiumLoadWhichRestoresThem()
+    public void ShopLogicBuildsThroughStadiumLoadWhichRestoresThem()
     {
         LogIn(Me);
         root = Make("Stadium", null, false);
