@@ -112,7 +112,7 @@ public class DragDropv4 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDr
 
             parentToReturnTo = this.transform.parent;
             snapBackParent = parentToReturnTo.gameObject;
-            currentObjectName = gameObject.name.ToString();
+            currentObjectName = gameObject.name;
             Debug.Log("OnBeginDrag!         ******");
             MasterCameraScript.turnOnDragging();
             DropZoneBlanket.SetActive(true);

@@ -102,7 +102,7 @@ public class TrainingScreenDisplay : MonoBehaviour {
             fullyTrained.SetActive(false);
         }
 
-        int timeUntilNextMilestone = (int)nextMilestone - currentTrainingTime;
+        int timeUntilNextMilestone = nextMilestone - currentTrainingTime;
         if (timeUntilNextMilestone <= 0)
         {
             timeRemainingText.text = string.Empty;
