@@ -35,15 +35,15 @@ public class TRBackendBehaviour : ITRBackendBehaviour
         this.player = player;
         string playerID = player.getDBID();
         string teamId = player.getTeamId();
-        ISFSObject isfso2 = new SFSObject();
-        isfso2.PutUtfString("teamId", teamId);
-        isfso2.PutUtfString("playerId", playerID);
+        ISFSObject data = new SFSObject();
+        data.PutUtfString("teamId", teamId);
+        data.PutUtfString("playerId", playerID);
 
         Debug.Log("!!!score type training req is " + scoreType + "!!!");
         Debug.Log("playerid: " + playerID);
-        isfso2.PutUtfString("sctype", scoreType);
+        data.PutUtfString("sctype", scoreType);
 
-        sfs.Send(new ExtensionRequest("stmod", isfso2));
+        sfs.Send(new ExtensionRequest("stmod", data));
     }
 
     public void stopTraining(PlayerData player, bool resetIfNotFinished = true, bool bought = false)
@@ -84,10 +84,10 @@ public class TRBackendBehaviour : ITRBackendBehaviour
         // show the dataObj sent from the extension
         if (cmd == "stmod")
         {
-            ISFSObject isfso3 = (SFSObject)evt.Params["params"];
+            ISFSObject rtn = (SFSObject)evt.Params["params"];
             // Replies for other players or rooms are ignored. With no player sent yet, only an
             // empty pid matches.
-            if(checkPlayerID(isfso3)) { trainingRoom.startTraining(); }
+            if(checkPlayerID(rtn)) { trainingRoom.startTraining(); }
         }
         else if (cmd == "hltmod")
         {
