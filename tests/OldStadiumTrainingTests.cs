@@ -149,10 +149,10 @@ public class OldStadiumTrainingTests : GameTest
         EngineHost.Drag(cards[n], at, at + new Vector2(0, 150));
     }
 
-    // ---- J22 ----
+    // ---- weekly reset and saved board ----
 
     [Fact]
-    public void J22_BoardResetsForTheWeekSavesAndRestores()
+    public void BoardResetsForTheWeekSavesAndRestores()
     {
         PlayerPrefs.SetString("locker1NamePrefs", Joe);
         PlayerPrefs.SetFloat("player1RecepValuePrefs", 0.3f);
@@ -201,10 +201,10 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(60, PlayerPrefs.GetInt("zone7aMilestoneCapPrefs"));
     }
 
-    // ---- J23 ----
+    // ---- dragging cards onto zones ----
 
     [Fact]
-    public void J23_DraggingALockerCardOntoZone7aPlacesHimAndOpensHisPanel()
+    public void DraggingALockerCardOntoZone7aPlacesHimAndOpensHisPanel()
     {
         SavedBoard();
         PlayerPrefs.SetFloat("zone7aTimePrefs", 100);       // the time the last occupant left in 7a
@@ -234,7 +234,7 @@ public class OldStadiumTrainingTests : GameTest
     // Fault: the drop read one flag shared by all cards, so a card resting on the tray made a drop
     // on nothing count as a drop on a panel, and Joe's zone was marked empty under him.
     [Fact]
-    public void J23_ADropOnNothingLeavesThePlayerWhereHeWas()
+    public void ADropOnNothingLeavesThePlayerWhereHeWas()
     {
         SavedBoard(joeAt: "PlayerPanel7a");
         BuildStadium();
@@ -254,7 +254,7 @@ public class OldStadiumTrainingTests : GameTest
 
     // Fault: a drag shorter than the hold kept no return parent, so the card went to the scene root.
     [Fact]
-    public void J23_AShortDragPutsTheCardBack()
+    public void AShortDragPutsTheCardBack()
     {
         SavedBoard();
         BuildStadium();
@@ -282,10 +282,10 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(0.5, (double)typeof(TrainingManager).GetField(stat).GetValue(null));
     }
 
-    // ---- J24 ----
+    // ---- training stats ----
 
     [Fact]
-    public void J24_TrainingStatsFollowZoneTimeAndAreSaved()
+    public void TrainingStatsFollowZoneTimeAndAreSaved()
     {
         PlayerStadiumManager.player1Location = "PlayerPanel7a";
         PlayerStadiumManager.panel7aInfo = "xpTrain1";
@@ -308,10 +308,10 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(30f, PlayerPrefs.GetFloat("zone7aTime1Prefs"));
     }
 
-    // ---- J25 ----
+    // ---- zone timers ----
 
     [Fact]
-    public void J25_ZoneTimersRunWhileStartedStopAtTheMilestoneAndKeepTheirFlags()
+    public void ZoneTimersRunWhileStartedStopAtTheMilestoneAndKeepTheirFlags()
     {
         PlayerPrefs.SetInt("timerStoped7aPrefs", 0);        // zone 7a was started before the app closed
         ZoneManager.zone7aMilestones = new[] { 0, 20, 60, 120, 240, 480 };
@@ -364,10 +364,10 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("timerStoped7aPrefs"));
     }
 
-    // ---- J26 ----
+    // ---- the tap panel ----
 
     [Fact]
-    public void J26_TappingALockerPlayerShowsHisRecoveryAndKeepsItCurrent()
+    public void TappingALockerPlayerShowsHisRecoveryAndKeepsItCurrent()
     {
         SavedBoard();
         BuildStadium();
@@ -396,7 +396,7 @@ public class OldStadiumTrainingTests : GameTest
     // Fault: every card's refresh set slot 5's energy flag, so slot 5's panel opened saying
     // "FINISH TRAINING:" before his training was started.
     [Fact]
-    public void J26_OtherCardsLeaveSlotFivesTrainingLabel()
+    public void OtherCardsLeaveSlotFivesTrainingLabel()
     {
         const string Cal = "Cal_Stone_0000000005";
         SavedBoard();
@@ -420,10 +420,10 @@ public class OldStadiumTrainingTests : GameTest
         Assert.Equal("START TRAINING:", Ui("FinishText").GetComponent<Text>().text);
     }
 
-    // ---- J27 ----
+    // ---- gold and diamond cards ----
 
     [Fact]
-    public void J27_GoldCardsStartTrainingAndDiamondsFinishIt()
+    public void GoldCardsStartTrainingAndDiamondsFinishIt()
     {
         SavedBoard(joeAt: "PlayerPanel7a");
         ZoneManager.currentGoldCardQuantity = 1000;
@@ -457,7 +457,7 @@ public class OldStadiumTrainingTests : GameTest
     // Fault: slot 2's panel in zone 7a also took the gold path while zone7aTimerOn was false (until
     // drag mode ends), so the gold card stayed and each press charged the start again.
     [Fact]
-    public void J27_SlotTwoDroppedInZone7aGoesFromGoldStartToDiamondFinish()
+    public void SlotTwoDroppedInZone7aGoesFromGoldStartToDiamondFinish()
     {
         SavedBoard();
         ZoneManager.currentGoldCardQuantity = 3500;
@@ -476,7 +476,7 @@ public class OldStadiumTrainingTests : GameTest
     }
 
     [Fact]
-    public void J27_TooFewGoldCardsShowsTheMessageAndSpendsNothing()
+    public void TooFewGoldCardsShowsTheMessageAndSpendsNothing()
     {
         // Level-3 reception room: its card code 1311 once left the gold card up while greyed.
         SavedBoard(joeAt: "PlayerPanel7a", zone7aInfo: "recepTrain3");

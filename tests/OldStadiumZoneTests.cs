@@ -64,10 +64,10 @@ public class OldStadiumZoneTests : GameTest
         return s;
     }
 
-    // ---- J28 zones and shop ----
+    // ---- zones and shop ----
 
     [Fact]
-    public void J28_ZoneManager_OfflineIncome_Scoreboard_RoomBuild_Save()
+    public void ZoneManager_OfflineIncome_Scoreboard_RoomBuild_Save()
     {
         PlayerPrefs.SetString("lastoffline", (MinutesNow() - 100).ToString());
         Stadium s = BuildStadium();
@@ -133,7 +133,7 @@ public class OldStadiumZoneTests : GameTest
     }
 
     [Fact]
-    public void J28_SavedZonesRestore_FullStadiumBlocksRooms_TooLittleGoldRefused()
+    public void SavedZonesRestore_FullStadiumBlocksRooms_TooLittleGoldRefused()
     {
         foreach (string zone in new[] { "7a", "8a", "9a", "10a" }) PlayerPrefs.SetString("zone" + zone + "TypePrefs", "ryTrain1");
         PlayerPrefs.SetString("zone9aTypePrefs", "fgTrain1");
@@ -169,7 +169,7 @@ public class OldStadiumZoneTests : GameTest
     // Fault: occupied zones offered a build bubble, and a fourth room built in the session left
     // the stadium counted as having space.
     [Fact]
-    public void J28_OnlyEmptyZonesOfferABuild_AndTheFourthRoomFillsTheStadium()
+    public void OnlyEmptyZonesOfferABuild_AndTheFourthRoomFillsTheStadium()
     {
         foreach (string zone in new[] { "7a", "8a", "9a" }) PlayerPrefs.SetString("zone" + zone + "TypePrefs", "ryTrain1");
         PlayerPrefs.SetInt("currentGoldCardPrefs", 20000);
@@ -196,7 +196,7 @@ public class OldStadiumZoneTests : GameTest
 
     // Fault: above stadium level 1 the saved rooms were not read, so the next save wiped them.
     [Fact]
-    public void J28_AtStadiumLevel2TheSavedRoomsReturnAndStaySaved()
+    public void AtStadiumLevel2TheSavedRoomsReturnAndStaySaved()
     {
         PlayerPrefs.SetInt("stadiumLevelPrefs", 2);
         PlayerPrefs.SetString("zone7aTypePrefs", "xpTrain1");
@@ -209,7 +209,7 @@ public class OldStadiumZoneTests : GameTest
         Assert.Equal("xpTrain1", PlayerPrefs.GetString("zone7aTypePrefs"));
     }
 
-    // ---- J30 legacy camera ----
+    // ---- legacy camera ----
 
     private class Cam
     {
@@ -264,7 +264,7 @@ public class OldStadiumZoneTests : GameTest
     }
 
     [Fact]
-    public void J30_DoubleTapZooms_ThirdCancels_PinchAndPanModes()
+    public void DoubleTapZooms_ThirdCancels_PinchAndPanModes()
     {
         Cam c = BuildCamera();
 
@@ -305,7 +305,7 @@ public class OldStadiumZoneTests : GameTest
     }
 
     [Fact]
-    public void J30_LoneTapsExpire_AndZoomLocksPinch()
+    public void LoneTapsExpire_AndZoomLocksPinch()
     {
         Cam c = BuildCamera();
         EngineHost.Click(c.zoom7a);
@@ -326,10 +326,10 @@ public class OldStadiumZoneTests : GameTest
         Assert.Equal(-8.8f, c.camera.transform.position.x, 3);
     }
 
-    // ---- J31 long-press to drag ----
+    // ---- long-press to drag ----
 
     [Fact]
-    public void J31_HoldingAFigureSwitchesItToDragging_ReleaseResets()
+    public void HoldingAFigureSwitchesItToDragging_ReleaseResets()
     {
         GameObject root = Make("Board", null, false);
         var figures = new PlayerStadiumManager.Player[5];
@@ -370,7 +370,7 @@ public class OldStadiumZoneTests : GameTest
         Assert.False(figures[1].isDragging || figures[1].playerDragTimerComplete);
     }
 
-    // ---- J32 stage unlocks ----
+    // ---- stage unlocks ----
 
     private static StadiumLevelManager BuildStages()
     {
@@ -387,7 +387,7 @@ public class OldStadiumZoneTests : GameTest
     }
 
     [Fact]
-    public void J32_StageUnlocks_SavedOnPause_ScoreboardRestored()
+    public void StageUnlocks_SavedOnPause_ScoreboardRestored()
     {
         StadiumLevelManager levels = BuildStages();
         Assert.False(levels.Stage1_Scoreboard.activeSelf);
@@ -410,10 +410,10 @@ public class OldStadiumZoneTests : GameTest
         Assert.True(next.Stage1_Scoreboard.activeSelf);
     }
 
-    // ---- J33 small UI ----
+    // ---- small UI ----
 
     [Fact]
-    public void J33_Popups_ActionTray_ItemCounts_Particles_Welcome_Hexes_Popcorn()
+    public void Popups_ActionTray_ItemCounts_Particles_Welcome_Hexes_Popcorn()
     {
         PlayerPrefs.SetInt("gamesWon", 3);
         PlayerPrefs.SetInt("trophyCount", 120);
@@ -500,7 +500,7 @@ public class OldStadiumZoneTests : GameTest
 
     // Fault: a click with too little currency still raised the level, so the stand earned more unpaid.
     [Fact]
-    public void J33_PopcornLevelRisesOnlyWhenPaid()
+    public void PopcornLevelRisesOnlyWhenPaid()
     {
         UpgradeAddons addons = PopcornStand(500);
         GameObject popcorn = Btn("Popcorn", null, addons.onClickUpgradePopcorn);
@@ -513,7 +513,7 @@ public class OldStadiumZoneTests : GameTest
 
     // Fault: the click past the last of the twelve prices read beyond the price table.
     [Fact]
-    public void J33_PopcornStopsAtTheTopLevel()
+    public void PopcornStopsAtTheTopLevel()
     {
         UpgradeAddons addons = PopcornStand(1000000);
         GameObject popcorn = Btn("Popcorn", null, addons.onClickUpgradePopcorn);
