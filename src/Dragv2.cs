@@ -103,7 +103,7 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
             // The sprite is shown only while dragging. endDragDrop hides it again.
             GetComponent<SpriteRenderer>().enabled = true;
             // This name drives the branch taken in OnEndDrag.
-            currentObjectName = this.gameObject.name.ToString();
+            currentObjectName = this.gameObject.name;
             Debug.Log("OnBeginDrag!         ******");
             PlayerStadiumScript.LockerButtonPressed();
             MasterCameraScript.turnOnDragging();

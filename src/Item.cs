@@ -54,26 +54,26 @@ public class Item : MonoBehaviour {
 	}
 
 	public void frontOffice_count() {
-		countTxt.text = oneofone.ToString ();
+		countTxt.text = oneofone;
 	}
 
 	public void coachOffice_count() {
-		countTxt.text = oneofone.ToString ();
+		countTxt.text = oneofone;
 	}
 
 	public void scoreboard_count()
 	{
-		countTxt.text = oneofone.ToString ();
+		countTxt.text = oneofone;
 	}
 
     public void concession_count()
     {
 		// The first call shows 1/2 and every later call shows 2/2.
 		if (firstclick == true) {
-			countTxt.text = oneoftwo.ToString ();
+			countTxt.text = oneoftwo;
 			firstclick = false;
 		} else{
-        countTxt.text = twooftwo.ToString ();
+        countTxt.text = twooftwo;
 		}
     }
 

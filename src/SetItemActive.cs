@@ -213,7 +213,7 @@ public class SetItemActive : MonoBehaviour
             scoreboardButton.SetActive(false);
             ScoreboardImage.SetActive(false);
             ScoreboardGrey.SetActive(true);
-            countSB.text = oneofone.ToString();
+            countSB.text = oneofone;
             ScorePopupButton.SetActive(true);
             ScoreBoardObject.SetActive(true);
             
@@ -228,7 +228,7 @@ public class SetItemActive : MonoBehaviour
         scoreboardButton.SetActive(false);
         ScoreboardImage.SetActive(false);
         ScoreboardGrey.SetActive(true);
-        countSB.text = oneofone.ToString();
+        countSB.text = oneofone;
         ScorePopupButton.SetActive(true);
         scoreBoardBuilt = 1;
         ScoreBoardObject.SetActive(true);
@@ -287,7 +287,7 @@ public class SetItemActive : MonoBehaviour
             scoreboardButton.SetActive(true);
             ScoreboardImage.SetActive(true);
             ScoreboardGrey.SetActive(false);
-            countSB.text = zeroofone.ToString();
+            countSB.text = zeroofone;
             ScorePopupButton.SetActive(false);
         }
         else if(scoreBoardBuilt == 1)
@@ -296,7 +296,7 @@ public class SetItemActive : MonoBehaviour
             scoreboardButton.SetActive(false);
             ScoreboardImage.SetActive(false);
             ScoreboardGrey.SetActive(true);
-            countSB.text = oneofone.ToString();
+            countSB.text = oneofone;
             ScorePopupButton.SetActive(true);
         }
 

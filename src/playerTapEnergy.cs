@@ -31,7 +31,7 @@ public class playerTapEnergy : MonoBehaviour {
 	}
 
 	public void openEnergyScreen() {
-		string playerObject = gameObject.name.ToString();
+		string playerObject = gameObject.name;
 		slotShown = 0;
 		if (playerObject == "Player1") {
 			slotShown = 1;

@@ -17,7 +17,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
         // The slot this card serves comes only from the GameObject's name, matched exactly and
         // case-sensitively. An object named anything but Player1 to Player5 skips every block and
         // keeps the grey card.
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         // Each slot test is a separate if, but a name can match only one of them, so at most one
         // block sets cards.

@@ -22,9 +22,8 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler {
 		recoveryOn = 0;
 		// The name checks below are exact, case-sensitive string compares against "Player1" to
 		// "Player12". Renaming the object in the scene, or the "(Clone)" suffix Unity adds to
-		// instantiated copies, drops it into the final else. ToString on a string returns the same
-		// text.
-		playerObject = this.gameObject.name.ToString();
+		// instantiated copies, drops it into the final else.
+		playerObject = this.gameObject.name;
 		
 		// Player1 to Player5 each get a block of identical shape. The blocks differ only in the
 		// member suffix on DisplayIndx, the zone time fields, the skill value fields and which

@@ -13,7 +13,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
         int en = diamondcost;
         greyCardButton();
 
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         if (playerObject == "Player5")
         {

@@ -19,7 +19,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 		// The branch is chosen by the GameObject's name in the scene. Renaming the object in the
 		// hierarchy turns every purchase below into a no-op while still saving and backing up.
-		playerObject = gameObject.name.ToString();
+		playerObject = gameObject.name;
 
         // Only the object named exactly "Player5" can spend gold here. The string comparison is
         // case-sensitive.
@@ -434,7 +434,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 		// check.
 		greyCardButton();
 
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         // Only the object named exactly "Player1" can spend diamonds here.
         if (playerObject == "Player1")

@@ -133,7 +133,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
         // greyCardButton runs before any check or spend, so whatever state it sets is applied even
         // when no gold is spent on this press.
         greyCardButton();
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         // String comparison against the scene object name. Renaming the object in the scene
         // silently turns this method into a save-only call.
@@ -442,7 +442,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
     public void startTrainTimer2()
     {
         greyCardButton();
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         // The whole spend path is skipped unless this object is named "Player2". In that case only
         // the save and backup below take effect.

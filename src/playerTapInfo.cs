@@ -197,7 +197,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler {
     public void playerNameSelector() {
         // playerObject holds the GameObject name, which must be exactly "Player1" to "Player12" to
         // match a branch below.
-        playerObject = gameObject.name.ToString();
+        playerObject = gameObject.name;
 
         // The GameObject name picks both the locker slot the name is read from and which single
         // gold combo card set is shown. Player1 uses locker1Name with goldcard1, up to Player5
