@@ -10,7 +10,7 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
     //DIAMOND____5s
     public void diamond5pressed()
     {
-        int en = diamondcost;
+        int cost = diamondcost;
         greyCardButton();
 
         playerObject = gameObject.name;
@@ -24,62 +24,62 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
             //---zone7a
             else if (TrainingManager.player5DisplayIndx == 1111)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1211)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1311)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 2111)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 3111)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 4111)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5111)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - 0.05f;
                 }
             }
@@ -88,63 +88,63 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
 
             else if (TrainingManager.player5DisplayIndx == 1121)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1221)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1321)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 2121)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 3121)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 4121)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5121)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - 0.05f;
 
                 }
@@ -153,62 +153,62 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
 
             else if (TrainingManager.player5DisplayIndx == 1131)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1231)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1331)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 2131)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 3131)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 4131)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5131)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - 0.05f;
 
                 }
@@ -218,63 +218,63 @@ public partial class playerTapInfo : MonoBehaviour, IPointerClickHandler
 
             else if (TrainingManager.player5DisplayIndx == 1141)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1241)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 1341)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 2141)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 3141)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
              else if (TrainingManager.player5DisplayIndx == 4141)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }
             }
                 else if (TrainingManager.player5DisplayIndx == 5141)
             {
-                if (en <= (ZoneManager.currentDiamondCardQuantity))
+                if (cost <= (ZoneManager.currentDiamondCardQuantity))
                 {
-                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - en;
+                    (ZoneManager.currentDiamondCardQuantity) = (ZoneManager.currentDiamondCardQuantity) - cost;
                     TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - 0.05f;
 
                 }

@@ -428,7 +428,7 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 		// The cost is read once into a local before anything else runs. Every branch below charges
 		// this same amount, even if diamondcost changes during the call.
-		int temp = diamondcost;
+		int cost = diamondcost;
 
 		// Like the gold handler, this runs for every card that calls this method, before the name
 		// check.
@@ -449,12 +449,12 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
             {
                 // Diamonds must cover the cost, and equal is enough. Unlike the gold path, energy
                 // is not checked.
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
                     // Subtracting only after the check keeps the diamond balance from going
                     // negative.
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     // Adds the remaining time to the zone timer, minus 0.05. For example, a
                     // zone7aTime of 10 with timeLeft 30 becomes 39.95. The 0.05 keeps the result
@@ -466,10 +466,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
             else if (TrainingManager.player1DisplayIndx == 1211)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -477,10 +477,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
             }
             else if (TrainingManager.player1DisplayIndx == 1311)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -489,10 +489,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
             else if (TrainingManager.player1DisplayIndx == 2111)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -500,10 +500,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
             }
             else if (TrainingManager.player1DisplayIndx == 3111)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -511,10 +511,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
             }
             else if (TrainingManager.player1DisplayIndx == 4111)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -522,10 +522,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
             }
             else if (TrainingManager.player1DisplayIndx == 5111)
             {
-                if (temp <= ZoneManager.currentDiamondCardQuantity)
+                if (cost <= ZoneManager.currentDiamondCardQuantity)
                 {
 
-                    ZoneManager.currentDiamondCardQuantity -= temp;
+                    ZoneManager.currentDiamondCardQuantity -= cost;
 
                     TrainingManager.zone7aTime = TrainingManager.zone7aTime + timeLeft - .05f;
 
@@ -537,10 +537,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			if (TrainingManager.player1DisplayIndx == 1121)
 			{
 				// Same diamond rule as zone 7a. Only the time field changes.
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					// Same skip rule as zone 7a, but applied to zone8aTime.
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
@@ -550,10 +550,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 1221)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -561,10 +561,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 1321)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -573,10 +573,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 2121)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -584,10 +584,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 3121)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -595,10 +595,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 4121)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -606,10 +606,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 5121)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone8aTime = TrainingManager.zone8aTime + timeLeft - .05f;
 
@@ -618,10 +618,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			// Zone 9a group: any index whose third digit is 3.
 			if (TrainingManager.player1DisplayIndx == 1131)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					// Same skip rule, but applied to zone9aTime.
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
@@ -631,10 +631,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 1231)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -642,10 +642,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 1331)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -654,10 +654,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 2131)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -665,10 +665,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 3131)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -676,10 +676,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 4131)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -687,10 +687,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 5131)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone9aTime = TrainingManager.zone9aTime + timeLeft - .05f;
 
@@ -700,10 +700,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			// Zone 10a group: any index whose third digit is 4.
 			if (TrainingManager.player1DisplayIndx == 1141)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					// Same skip rule, but applied to zone10aTime.
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
@@ -713,10 +713,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 1241)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
@@ -724,10 +724,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 1341)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
@@ -736,10 +736,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 
 			else if (TrainingManager.player1DisplayIndx == 2141)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
@@ -747,10 +747,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 3141)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
@@ -758,10 +758,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 4141)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
@@ -769,10 +769,10 @@ public partial class playerTapInfo : MonoBehaviour , IPointerClickHandler
 			}
 			else if (TrainingManager.player1DisplayIndx == 5141)
 			{
-				if (temp <= ZoneManager.currentDiamondCardQuantity)
+				if (cost <= ZoneManager.currentDiamondCardQuantity)
 				{
 
-					ZoneManager.currentDiamondCardQuantity -= temp;
+					ZoneManager.currentDiamondCardQuantity -= cost;
 
 					TrainingManager.zone10aTime = TrainingManager.zone10aTime + timeLeft - .05f;
 
