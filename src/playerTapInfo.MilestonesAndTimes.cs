@@ -784,269 +784,269 @@ public partial class playerTapInfo : MonoBehaviour,IPointerClickHandler
         }
         else if (timeLeft <= 59)
         {
-            int a ;
+            int minutes ;
             // The cast truncates toward zero, so 42.9 shows as 42.
-            a = (int)timeLeft;
-            TimeRemainText.text = a.ToString()+" MINUTES";
-            LockerTimeRemainText.text = a.ToString() + " MINUTES";
+            minutes = (int)timeLeft;
+            TimeRemainText.text = minutes.ToString()+" MINUTES";
+            LockerTimeRemainText.text = minutes.ToString() + " MINUTES";
         }
         else if (timeLeft == 60)
         {
-            int a;
-            a = 1;
-            TimeRemainText.text = a.ToString()+" HOUR";
-            LockerTimeRemainText.text = a.ToString() + " HOUR";
+            int hours;
+            hours = 1;
+            TimeRemainText.text = hours.ToString()+" HOUR";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR";
         }
         else if (timeLeft <= 119f && timeLeft >= 61)
         {
-            int a;
-            int b;
-            a = 1;
+            int hours;
+            int minutes;
+            hours = 1;
             // The leftover minutes are timeLeft minus the whole hours already counted. For
             // example, 95 - 60 = 35.
-            b = (int)timeLeft - 60;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            minutes = (int)timeLeft - 60;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //2 hours
         else if (timeLeft == 120)
         {
-            int a;
-            a = 2;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 2;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 179f && timeLeft >= 121)
         {
-            int a;
-            int b;
-            a = 2;
+            int hours;
+            int minutes;
+            hours = 2;
             // 150 - 120 gives "2 HOUR & 30 MINS". The singular "HOUR" is kept in every mixed
             // branch.
-            b = (int)timeLeft - 120;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            minutes = (int)timeLeft - 120;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //3 hours
         else if (timeLeft == 180)
         {
-            int a;
-            a = 3;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 3;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 239f && timeLeft >= 181)
         {
-            int a;
-            int b;
-            a = 3;
-            b = (int)timeLeft - 180;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 3;
+            minutes = (int)timeLeft - 180;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //4 hours
         else if (timeLeft == 240)
         {
-            int a;
-            a = 4;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 4;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 299f && timeLeft >= 241)
         {
-            int a;
-            int b;
-            a = 4;
-            b = (int)timeLeft - 240;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 4;
+            minutes = (int)timeLeft - 240;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //5 hours
         else if (timeLeft == 300)
         {
-            int a;
-            a = 5;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 5;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 359f && timeLeft >= 301)
         {
-            int a;
-            int b;
-            a = 5;
-            b = (int)timeLeft - 300;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 5;
+            minutes = (int)timeLeft - 300;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //6 hours
         else if (timeLeft == 360)
         {
-            int a;
-            a = 6;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 6;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 419f && timeLeft >= 361)
         {
-            int a;
-            int b;
-            a = 6;
-            b = (int)timeLeft - 360;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 6;
+            minutes = (int)timeLeft - 360;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //7 hours
         else if (timeLeft == 420)
         {
-            int a;
-            a = 7;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 7;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 479f && timeLeft >= 421)
         {
-            int a;
-            int b;
-            a = 7;
-            b = (int)timeLeft - 420;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 7;
+            minutes = (int)timeLeft - 420;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //8 hours
         else if (timeLeft == 480)
         {
-            int a;
-            a = 8;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 8;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 539f && timeLeft >= 481)
         {
-            int a;
-            int b;
-            a = 8;
-            b = (int)timeLeft - 480;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 8;
+            minutes = (int)timeLeft - 480;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //9 hours
         else if (timeLeft == 540)
         {
-            int a;
-            a = 9;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 9;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 599f && timeLeft >= 541)
         {
-            int a;
-            int b;
-            a = 9;
-            b = (int)timeLeft - 540;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 9;
+            minutes = (int)timeLeft - 540;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //10 hours
         else if (timeLeft == 600)
         {
-            int a;
-            a = 10;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 10;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 659f && timeLeft >= 601)
         {
-            int a;
-            int b;
-            a = 10;
-            b = (int)timeLeft - 600;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 10;
+            minutes = (int)timeLeft - 600;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //11 hours
         else if (timeLeft == 660)
         {
-            int a;
-            a = 11;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 11;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 719f && timeLeft >= 661)
         {
-            int a;
-            int b;
-            a = 11;
-            b = (int)timeLeft - 660;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 11;
+            minutes = (int)timeLeft - 660;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //12 hours
         else if (timeLeft == 720)
         {
-            int a;
-            a = 12;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 12;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 779f && timeLeft >= 721)
         {
-            int a;
-            int b;
-            a = 12;
-            b = (int)timeLeft - 720;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 12;
+            minutes = (int)timeLeft - 720;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //13 hours
         else if (timeLeft == 780)
         {
-            int a;
-            a = 13;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 13;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 839f && timeLeft >= 781)
         {
-            int a;
-            int b;
-            a = 13;
-            b = (int)timeLeft - 780;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 13;
+            minutes = (int)timeLeft - 780;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //14 hours
         else if (timeLeft == 840)
         {
-            int a;
-            a = 14;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 14;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft <= 899f && timeLeft >= 841)
         {
-            int a;
-            int b;
-            a = 14;
-            b = (int)timeLeft - 840;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 14;
+            minutes = (int)timeLeft - 840;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
         //15 hours
         else if (timeLeft == 900)
         {
-            int a;
-            a = 15;
-            TimeRemainText.text = a.ToString() + " HOURS";
-            LockerTimeRemainText.text = a.ToString() + " HOURS";
+            int hours;
+            hours = 15;
+            TimeRemainText.text = hours.ToString() + " HOURS";
+            LockerTimeRemainText.text = hours.ToString() + " HOURS";
         }
         else if (timeLeft >= 901)
         {
-            int a;
-            int b;
-            a = 15;
-            b = (int)timeLeft - 900;
-            TimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
-            LockerTimeRemainText.text = a.ToString() + " HOUR & " + b.ToString() + " MINS";
+            int hours;
+            int minutes;
+            hours = 15;
+            minutes = (int)timeLeft - 900;
+            TimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
+            LockerTimeRemainText.text = hours.ToString() + " HOUR & " + minutes.ToString() + " MINS";
         }
     }
 
