@@ -206,31 +206,31 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player1Location = panelObjectName;
 
                     // Reads the final character of the zone's info string as a digit; 48 is '0'.
-                    // For example, "recepTrain1" ends in '1', so i = 1. An empty info string
+                    // For example, "recepTrain1" ends in '1', so roomLevel = 1. An empty info string
                     // throws here, before any of the comparisons.
                     char c = PlayerStadiumManager.panel7aInfo[PlayerStadiumManager.panel7aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     // Only these five exact strings set a time. Any other info leaves the zone's
                     // time as it was.
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player1ryValue);
                     }
                     // Drops on training zones and the balcony also open the player screen. Drops
                     // on the tray do not.
@@ -264,28 +264,28 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
 
                     // Same digit read as for 7a: the last character minus '0'.
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     // The result goes to the zone's time, zone8aTime; PlayerStadiumManager copies it
                     // into the occupant's own field.
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -298,26 +298,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player1Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel9aInfo[PlayerStadiumManager.panel9aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -330,26 +330,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player1Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel10aInfo[PlayerStadiumManager.panel10aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player1RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player1RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player1xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player1xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player1fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player1fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player1ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player1ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player1ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player1ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -426,26 +426,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
 
                     // Last character minus 48 gives the digit. "fgTrain1" gives 1.
                     char c = PlayerStadiumManager.panel7aInfo[PlayerStadiumManager.panel7aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -458,26 +458,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player2Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -490,26 +490,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player2Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel9aInfo[PlayerStadiumManager.panel9aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -522,26 +522,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player2Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel10aInfo[PlayerStadiumManager.panel10aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player2RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player2RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player2xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player2xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player2fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player2fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player2ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player2ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player2ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player2ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -617,26 +617,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
 
                     // Digit from the last character of panel7aInfo, as in the other blocks.
                     char c = PlayerStadiumManager.panel7aInfo[PlayerStadiumManager.panel7aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -649,26 +649,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player3Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -681,26 +681,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player3Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel9aInfo[PlayerStadiumManager.panel9aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -713,26 +713,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player3Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel10aInfo[PlayerStadiumManager.panel10aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player3RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player3RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player3xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player3xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player3fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player3fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player3ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player3ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player3ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player3ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -809,26 +809,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player4Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel7aInfo[PlayerStadiumManager.panel7aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -841,26 +841,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player4Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -873,26 +873,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player4Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel9aInfo[PlayerStadiumManager.panel9aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -905,27 +905,27 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player4Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel10aInfo[PlayerStadiumManager.panel10aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     // The assignments below go to zone10aTime, not a zone10aTime4 field.
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player4RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player4RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player4xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player4xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player4fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player4fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player4ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player4ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player4ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player4ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -1000,26 +1000,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player5Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel7aInfo[PlayerStadiumManager.panel7aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel7aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player5RecepValue);
+                        TrainingManager.zone7aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player5RecepValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player5xpValue);
+                        TrainingManager.zone7aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player5xpValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player5fgValue);
+                        TrainingManager.zone7aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player5fgValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player5ptValue);
+                        TrainingManager.zone7aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player5ptValue);
                     }
                     else if (PlayerStadiumManager.panel7aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player5ryValue);
+                        TrainingManager.zone7aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player5ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -1032,26 +1032,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player5Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel8aInfo[PlayerStadiumManager.panel8aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel8aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player5RecepValue);
+                        TrainingManager.zone8aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player5RecepValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player5xpValue);
+                        TrainingManager.zone8aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player5xpValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player5fgValue);
+                        TrainingManager.zone8aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player5fgValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player5ptValue);
+                        TrainingManager.zone8aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player5ptValue);
                     }
                     else if (PlayerStadiumManager.panel8aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player5ryValue);
+                        TrainingManager.zone8aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player5ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -1064,26 +1064,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player5Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel9aInfo[PlayerStadiumManager.panel9aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel9aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player5RecepValue);
+                        TrainingManager.zone9aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player5RecepValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player5xpValue);
+                        TrainingManager.zone9aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player5xpValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player5fgValue);
+                        TrainingManager.zone9aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player5fgValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player5ptValue);
+                        TrainingManager.zone9aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player5ptValue);
                     }
                     else if (PlayerStadiumManager.panel9aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player5ryValue);
+                        TrainingManager.zone9aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player5ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
@@ -1096,26 +1096,26 @@ public class Dragv2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHa
                     PlayerStadiumManager.player5Location = panelObjectName;
 
                     char c = PlayerStadiumManager.panel10aInfo[PlayerStadiumManager.panel10aInfo.Length - 1];
-                    int i = c - 48;
+                    int roomLevel = c - 48;
                     if (PlayerStadiumManager.panel10aInfo == "recepTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(i, TrainingManager.player5RecepValue);
+                        TrainingManager.zone10aTime = TrainingManager.getReceptionTimeFloor(roomLevel, TrainingManager.player5RecepValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "xpTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(i, TrainingManager.player5xpValue);
+                        TrainingManager.zone10aTime = TrainingManager.getExtraPointTimeFloor(roomLevel, TrainingManager.player5xpValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "fgTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(i, TrainingManager.player5fgValue);
+                        TrainingManager.zone10aTime = TrainingManager.getFGTimeFloor(roomLevel, TrainingManager.player5fgValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ptTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(i, TrainingManager.player5ptValue);
+                        TrainingManager.zone10aTime = TrainingManager.getPassingTouchTimeFloor(roomLevel, TrainingManager.player5ptValue);
                     }
                     else if (PlayerStadiumManager.panel10aInfo == "ryTrain1")
                     {
-                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(i, TrainingManager.player5ryValue);
+                        TrainingManager.zone10aTime = TrainingManager.getRushingYardTimeFloor(roomLevel, TrainingManager.player5ryValue);
                     }
                     endDragDrop();
                     autoOpenPlayerScreen();
