@@ -54,7 +54,7 @@ public class ComicDraftStoreTests : GameTest
         return wallet;
     }
 
-    // ---- J40 Comics ----
+    // ---- Comics ----
 
     [Fact]
     public void ComicNextButtonWalksTheComicsAndClearsTheirFirstTimeFlags()
@@ -166,7 +166,7 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal(ComicSwipe.None, ComicMain.swipeDirection);
     }
 
-    // ---- J41 Draft room ----
+    // ---- Draft room ----
 
     private class DraftRoom
     {
@@ -251,7 +251,7 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("SlideDownInfo", EngineHost.AnimatorPlaying(room.ui.SwipeAnim));
     }
 
-    // ---- J42 Draft once a week ----
+    // ---- Draft once a week ----
 
     [Fact]
     public void DraftButtonOpensTheDraftOnlyWhenNoTeamWasDraftedThisWeek()
@@ -295,7 +295,7 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("DraftReadyUp", Scene());
     }
 
-    // ---- J43 Intro video ----
+    // ---- Intro video ----
 
     [Fact]
     public void IntroVideoPlaysThenTheStadiumLoads()
@@ -309,7 +309,7 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal("Stadium v4", Scene());
     }
 
-    // ---- J44 Buy diamonds ----
+    // ---- Buy diamonds ----
 
     [Fact]
     public void DiamondPacksAddDiamondsOnlyWhenTheStorePays()
@@ -358,7 +358,7 @@ public class ComicDraftStoreTests : GameTest
         Assert.Equal(before + 2, StoreStandIn.RestoreRequests);
     }
 
-    // ---- J45 Easter eggs ----
+    // ---- Easter eggs ----
 
     [Fact]
     public void SeventhQuickCardTapAddsTenThousandGold()

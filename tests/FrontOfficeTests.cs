@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J34-J39: front office, HUD roster, team list, trophies, daily reward, sample team.</summary>
+/// <summary>Front office, HUD roster, team list, trophies, daily reward, sample team.</summary>
 public class FrontOfficeTests : GameTest
 {
     private const long DayMs = 24L * 60 * 60 * 1000;
@@ -85,7 +85,7 @@ public class FrontOfficeTests : GameTest
         office.SetActive(true);
     }
 
-    // The seed user, given seed-user-2's team too, logs in; the team list (J36) saves both.
+    // The seed user, given seed-user-2's team too, logs in; the team list saves both.
     private void LogInWithTwoTeams()
     {
         LogIn("seed-user-1");
@@ -99,7 +99,6 @@ public class FrontOfficeTests : GameTest
         return server.Requests.Where(r => r.Cmd == cmd).Select(r => r.Params.GetUtfString("fantasyTeamId")).ToArray();
     }
 
-    // J34
     [Fact]
     public void FrontOfficeShowsEachTeamsRosterAndScoresAsTheArrowsTurn()
     {
@@ -130,7 +129,7 @@ public class FrontOfficeTests : GameTest
         Assert.Equal(new[] { "team-1001", "team-1002", "team-1002" }, TeamsAsked("rfscore"));
     }
 
-    // Fault 1: Start raised currentTeam after showing team 1.
+    // Fault: Start raised currentTeam after showing team 1.
     [Fact]
     public void ArrowsWrapOverTheSavedTeamsOnly()
     {
@@ -157,7 +156,6 @@ public class FrontOfficeTests : GameTest
         Assert.Empty(server.Requests);
     }
 
-    // J35
     [Fact]
     public void HudFillsTheDraftedRosterAndOpensTheOfficeOnce()
     {
@@ -195,7 +193,6 @@ public class FrontOfficeTests : GameTest
         Assert.Equal(opens ? 0 : draftDone, PlayerPrefs.GetInt("showCompletedDraft", 0));
     }
 
-    // J36
     [Fact]
     public void TeamListFromTheServerIsSaved()
     {
@@ -203,7 +200,6 @@ public class FrontOfficeTests : GameTest
         Assert.Equal("team-1001,team-1002", PlayerPrefs.GetString("fantasyTeams"));
     }
 
-    // J37
     [Fact]
     public void TrophyPopupShowsTheChangeAndCollectUpdatesTheHud()
     {
@@ -250,7 +246,6 @@ public class FrontOfficeTests : GameTest
         return ButtonFor(Make("ClaimButton"), claimer.ClaimRewards);
     }
 
-    // J38
     [Fact]
     public void DailyRewardAddsItsGold()
     {
@@ -266,7 +261,7 @@ public class FrontOfficeTests : GameTest
         Assert.Equal(33000, server.GetUser("seed-user-1").GoldCards);
     }
 
-    // J38's harmless mistake: a second claim the same day is refused and adds nothing; the next day
+    // A harmless mistake: a second claim the same day is refused and adds nothing; the next day
     // the server says the reward is back and it can be claimed again.
     [Fact]
     public void SecondDailyClaimTheSameDayAddsNothing()
@@ -353,7 +348,6 @@ public class FrontOfficeTests : GameTest
         LogIn(commId);
     }
 
-    // J39
     [Fact]
     public void SampleTeamIsTheUsersAtTheNextLogIn()
     {
