@@ -34,7 +34,7 @@ public class DailyRewardClaimer : MonoBehaviour
         if(!string.IsNullOrEmpty(commId) && commId != "null"){
             ISFSObject obj = new SFSObject();
 
-            int goldCardCount = (int) PlayerPrefs.GetInt("currentGoldCardPrefs");
+            int goldCardCount = PlayerPrefs.GetInt("currentGoldCardPrefs");
 
             obj.PutUtfString("usrId", commId);
             obj.PutInt("currentGoldCards", goldCardCount);
@@ -53,7 +53,7 @@ public class DailyRewardClaimer : MonoBehaviour
             
             if(params_.GetBool("success")){
                 PlayerPrefs.SetInt("dRewardAvailable", 0);
-                int curGoldCount = (int) PlayerPrefs.GetInt("currentGoldCardPrefs");
+                int curGoldCount = PlayerPrefs.GetInt("currentGoldCardPrefs");
                 int updatedGoldCount = params_.GetInt("goldCards") + curGoldCount;
                 Debug.Log("Claimed rewards, new gold amount is:" + updatedGoldCount);
                 PlayerPrefs.SetInt("currentGoldCardPrefs", updatedGoldCount);
