@@ -32,13 +32,13 @@ public class DailyRewardClaimer : MonoBehaviour
 	public void ClaimRewards () {
 		string commId = PlayerPrefs.GetString("commId_prefs");
         if(!string.IsNullOrEmpty(commId) && commId != "null"){
-            ISFSObject obj = new SFSObject();
+            ISFSObject requestParams = new SFSObject();
 
             int goldCardCount = PlayerPrefs.GetInt("currentGoldCardPrefs");
 
-            obj.PutUtfString("usrId", commId);
-            obj.PutInt("currentGoldCards", goldCardCount);
-            sfs.Send(new ExtensionRequest("claimDailyReward", obj));
+            requestParams.PutUtfString("usrId", commId);
+            requestParams.PutInt("currentGoldCards", goldCardCount);
+            sfs.Send(new ExtensionRequest("claimDailyReward", requestParams));
             Debug.Log("Sent claim request");
         }else {
             Debug.Log("need user id");

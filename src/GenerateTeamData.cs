@@ -27,10 +27,10 @@ public class GenerateTeamData : MonoBehaviour
     }
 
 	public void GenerateData(){
-		ISFSObject obj = new SFSObject();
+		ISFSObject requestParams = new SFSObject();
 
 		string commId = PlayerPrefs.GetString("commId_prefs");
-		obj.PutUtfString("usrId", commId);
-		sfs.Send(new ExtensionRequest("generateSampleTeam", obj));
+		requestParams.PutUtfString("usrId", commId);
+		sfs.Send(new ExtensionRequest("generateSampleTeam", requestParams));
 	}
 }
