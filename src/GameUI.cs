@@ -131,12 +131,12 @@ public class GameUI : MonoBehaviour
         GameObject tunnelObject = GameObject.Find("Tunnel");
         Transform tunnelTransform = tunnelObject.transform;
 
-        foreach (int[] xy in samePosition)
+        foreach (int[] rowAndColumn in samePosition)
         {
-            int height = xy[0];
-            int width = xy[1];
+            int row = rowAndColumn[0];
+            int column = rowAndColumn[1];
 
-            Transform playerThumbnail = tunnelTransform.GetChild(height).GetChild(width);
+            Transform playerThumbnail = tunnelTransform.GetChild(row).GetChild(column);
             Transform playerImage = playerThumbnail.Find("playerImage");
             // Thumbnails without a "playerImage" child are skipped, not faded.
             if (playerImage != null)
