@@ -137,10 +137,10 @@ public class StadiumOfficeWindow : MonoBehaviour
 
     private void getFantasyTeam(string playerIdValue)
     { //get the fantasy team for a given player
-        ISFSObject isfso2 = new SFSObject();
-        isfso2.PutUtfString("fantasyTeamId", playerIdValue);
+        ISFSObject requestParams = new SFSObject();
+        requestParams.PutUtfString("fantasyTeamId", playerIdValue);
 
-        sfs.Send(new ExtensionRequest("fantasyRoster", isfso2));
+        sfs.Send(new ExtensionRequest("fantasyRoster", requestParams));
 
         //save coroutine for killing on leaving screen or getting new team
         currentTeamId = playerIdValue;
@@ -150,12 +150,12 @@ public class StadiumOfficeWindow : MonoBehaviour
 
     private void getFantasyScores(string fantasyTeamId)
     {
-        ISFSObject isfso2 = new SFSObject();
+        ISFSObject requestParams = new SFSObject();
 
 
 
-        isfso2.PutUtfString("fantasyTeamId", fantasyTeamId);
-        sfs.Send(new ExtensionRequest("rfscore", isfso2));
+        requestParams.PutUtfString("fantasyTeamId", fantasyTeamId);
+        sfs.Send(new ExtensionRequest("rfscore", requestParams));
     }
 
     #endregion
