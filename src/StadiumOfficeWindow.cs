@@ -69,14 +69,14 @@ public class StadiumOfficeWindow : MonoBehaviour
             RendererBar.gameObject.SetActive(true);
 
             //__________Get Team Player Info, 
-            string playerId = fantasyTeamsList[currentTeam];
-            currentTeamId = playerId;
+            string teamId = fantasyTeamsList[currentTeam];
+            currentTeamId = teamId;
 
             // One enumerator is reused for every team. Stopping and restarting it resumes the same
             // loop, which reads currentTeamId on each pass.
             scoreUpdateCoroutine = updateScoreInvoke();
 
-            getFantasyTeam(playerId); //server request to get players for this team
+            getFantasyTeam(teamId); //server request to get players for this team
         }
         else //no team found
         {
@@ -116,8 +116,8 @@ public class StadiumOfficeWindow : MonoBehaviour
         // This throws if no team list was loaded, because the enumerator is then null.
         StopCoroutine(scoreUpdateCoroutine);
 
-        string playerId = fantasyTeamsList[currentTeam];
-        getFantasyTeam(playerId);
+        string teamId = fantasyTeamsList[currentTeam];
+        getFantasyTeam(teamId);
     }
     public void leftButtonPressed()
     {
@@ -130,20 +130,20 @@ public class StadiumOfficeWindow : MonoBehaviour
 
         StopCoroutine(scoreUpdateCoroutine);
 
-        string playerId = fantasyTeamsList[currentTeam];
-        getFantasyTeam(playerId);
+        string teamId = fantasyTeamsList[currentTeam];
+        getFantasyTeam(teamId);
     }
 
 
-    private void getFantasyTeam(string playerIdValue)
+    private void getFantasyTeam(string fantasyTeamId)
     { //get the fantasy team for a given player
         ISFSObject requestParams = new SFSObject();
-        requestParams.PutUtfString("fantasyTeamId", playerIdValue);
+        requestParams.PutUtfString("fantasyTeamId", fantasyTeamId);
 
         sfs.Send(new ExtensionRequest("fantasyRoster", requestParams));
 
         //save coroutine for killing on leaving screen or getting new team
-        currentTeamId = playerIdValue;
+        currentTeamId = fantasyTeamId;
 
         StartCoroutine(scoreUpdateCoroutine);
     }
