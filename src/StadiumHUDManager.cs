@@ -84,8 +84,8 @@ public class StadiumHUDManager : MonoBehaviour {
             Transform playersTransform = team1Transform.Find("Players");
             ISFSArray drafted = dataObject.GetSFSArray("draftedPlayersList");
             for(int i = 0; i < drafted.Size(); i++) {
-                ISFSObject player1 = drafted.GetSFSObject(i);
-                string imageFile = "Images/" + player1.GetUtfString("imageIndex");
+                ISFSObject player = drafted.GetSFSObject(i);
+                string imageFile = "Images/" + player.GetUtfString("imageIndex");
                 Object playerCard = Resources.Load(imageFile);
 
                 // Slots are filled by index, so Players needs at least as many children as there
@@ -107,8 +107,8 @@ public class StadiumHUDManager : MonoBehaviour {
                 TextMesh playerName = playerNameTransform.GetComponent<TextMesh>();
                 // Shows the first initial and the last name, e.g. "Alex" "Lee" gives "A. Lee";
                 // firstName must be non-empty.
-                playerName.text = player1.GetUtfString("firstName").Substring(0, 1) 
-                    + ". " + player1.GetUtfString("lastName");
+                playerName.text = player.GetUtfString("firstName").Substring(0, 1) 
+                    + ". " + player.GetUtfString("lastName");
             }
 
             // Only the value 1 auto-opens the window; any other value leaves it closed.
