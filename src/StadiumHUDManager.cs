@@ -95,12 +95,12 @@ public class StadiumHUDManager : MonoBehaviour {
                 // If the image is missing, the slot keeps its current material and the name is
                 // still set.
                 if (playerCard != null) {
-                    MeshRenderer layeredMat = playerImageHexTransform.GetComponent<MeshRenderer>();
-                    layeredMat.material.SetTexture("_MainTex", playerCard as Texture2D);
-                    layeredMat.material.SetFloat("_uScale", 1);
-                    layeredMat.material.SetFloat("_vScale", 1);
-                    layeredMat.material.SetFloat("_xOff", 0);
-                    layeredMat.material.SetFloat("_yOff", 0);
+                    MeshRenderer hexRenderer = playerImageHexTransform.GetComponent<MeshRenderer>();
+                    hexRenderer.material.SetTexture("_MainTex", playerCard as Texture2D);
+                    hexRenderer.material.SetFloat("_uScale", 1);
+                    hexRenderer.material.SetFloat("_vScale", 1);
+                    hexRenderer.material.SetFloat("_xOff", 0);
+                    hexRenderer.material.SetFloat("_yOff", 0);
                 }
 
                 Transform playerNameTransform = playerNTransform.Find("playerName");
