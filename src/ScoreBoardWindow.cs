@@ -145,10 +145,10 @@ public class ScoreBoardWindow : MonoBehaviour {
 	{
 		for (int i = 0; i < haystack.Size (); i++) 
 		{
-			ISFSObject ph = haystack.GetSFSObject (i);
-			if (ph.GetUtfString ("playerId") == needle) 
+			ISFSObject player = haystack.GetSFSObject (i);
+			if (player.GetUtfString ("playerId") == needle) 
 			{
-				return ph;
+				return player;
 			}
 		}
 		return null;
