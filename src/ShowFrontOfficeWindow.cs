@@ -11,8 +11,8 @@ public class ShowFrontOfficeWindow : MonoBehaviour {
 	void Start()
 	{
 		int showDraftComplete = PlayerPrefs.GetInt ("showCompletedDraft", 0);
-		int prevVisited = PlayerPrefs.GetInt ("frontOfficeBuiltPrefs", 0);
-		if (showDraftComplete == 1 && prevVisited == 1) 
+		int officeBuilt = PlayerPrefs.GetInt ("frontOfficeBuiltPrefs", 0);
+		if (showDraftComplete == 1 && officeBuilt == 1) 
 		{
 			showOfficeWindow = true;
 			//if we dont delete pref, will trigger this will trigger even on going to player stats scene, and reopening office building window.
