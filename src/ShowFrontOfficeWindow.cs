@@ -26,8 +26,7 @@ public class ShowFrontOfficeWindow : MonoBehaviour {
 			// throws every frame until it exists.
 			GameObject hudObject = GameObject.Find("/HUD");
 			Transform frontOfficeWindows = hudObject.transform.Find ("FrontOfficeWindows");
-			GameObject frontOfficeWindowsGo = frontOfficeWindows.gameObject;
-			frontOfficeWindowsGo.SetActive (true);
+			frontOfficeWindows.gameObject.SetActive (true);
 			alreadyAutoOpened = true;
 		}
 	}
