@@ -32,13 +32,13 @@ public class DailyRewardClaimer : MonoBehaviour
 	public void ClaimRewards () {
 		string commId = PlayerPrefs.GetString("commId_prefs");
         if(!string.IsNullOrEmpty(commId) && commId != "null"){
-            ISFSObject obj = new SFSObject();
+            ISFSObject requestParams = new SFSObject();
 
-            int goldCardCount = (int) PlayerPrefs.GetInt("currentGoldCardPrefs");
+            int goldCardCount = PlayerPrefs.GetInt("currentGoldCardPrefs");
 
-            obj.PutUtfString("usrId", commId);
-            obj.PutInt("currentGoldCards", goldCardCount);
-            sfs.Send(new ExtensionRequest("claimDailyReward", obj));
+            requestParams.PutUtfString("usrId", commId);
+            requestParams.PutInt("currentGoldCards", goldCardCount);
+            sfs.Send(new ExtensionRequest("claimDailyReward", requestParams));
             Debug.Log("Sent claim request");
         }else {
             Debug.Log("need user id");
@@ -53,7 +53,7 @@ public class DailyRewardClaimer : MonoBehaviour
             
             if(params_.GetBool("success")){
                 PlayerPrefs.SetInt("dRewardAvailable", 0);
-                int curGoldCount = (int) PlayerPrefs.GetInt("currentGoldCardPrefs");
+                int curGoldCount = PlayerPrefs.GetInt("currentGoldCardPrefs");
                 int updatedGoldCount = params_.GetInt("goldCards") + curGoldCount;
                 Debug.Log("Claimed rewards, new gold amount is:" + updatedGoldCount);
                 PlayerPrefs.SetInt("currentGoldCardPrefs", updatedGoldCount);

@@ -84,8 +84,8 @@ public class StadiumHUDManager : MonoBehaviour {
             Transform playersTransform = team1Transform.Find("Players");
             ISFSArray drafted = dataObject.GetSFSArray("draftedPlayersList");
             for(int i = 0; i < drafted.Size(); i++) {
-                ISFSObject player1 = drafted.GetSFSObject(i);
-                string imageFile = "Images/" + player1.GetUtfString("imageIndex");
+                ISFSObject player = drafted.GetSFSObject(i);
+                string imageFile = "Images/" + player.GetUtfString("imageIndex");
                 Object playerCard = Resources.Load(imageFile);
 
                 // Slots are filled by index, so Players needs at least as many children as there
@@ -95,20 +95,20 @@ public class StadiumHUDManager : MonoBehaviour {
                 // If the image is missing, the slot keeps its current material and the name is
                 // still set.
                 if (playerCard != null) {
-                    MeshRenderer layeredMat = playerImageHexTransform.GetComponent<MeshRenderer>();
-                    layeredMat.material.SetTexture("_MainTex", playerCard as Texture2D);
-                    layeredMat.material.SetFloat("_uScale", 1);
-                    layeredMat.material.SetFloat("_vScale", 1);
-                    layeredMat.material.SetFloat("_xOff", 0);
-                    layeredMat.material.SetFloat("_yOff", 0);
+                    MeshRenderer hexRenderer = playerImageHexTransform.GetComponent<MeshRenderer>();
+                    hexRenderer.material.SetTexture("_MainTex", playerCard as Texture2D);
+                    hexRenderer.material.SetFloat("_uScale", 1);
+                    hexRenderer.material.SetFloat("_vScale", 1);
+                    hexRenderer.material.SetFloat("_xOff", 0);
+                    hexRenderer.material.SetFloat("_yOff", 0);
                 }
 
                 Transform playerNameTransform = playerNTransform.Find("playerName");
                 TextMesh playerName = playerNameTransform.GetComponent<TextMesh>();
                 // Shows the first initial and the last name, e.g. "Alex" "Lee" gives "A. Lee";
                 // firstName must be non-empty.
-                playerName.text = player1.GetUtfString("firstName").Substring(0, 1) 
-                    + ". " + player1.GetUtfString("lastName");
+                playerName.text = player.GetUtfString("firstName").Substring(0, 1) 
+                    + ". " + player.GetUtfString("lastName");
             }
 
             // Only the value 1 auto-opens the window; any other value leaves it closed.
